@@ -8,8 +8,6 @@ namespace RalteTec
 {
     public partial class Dordetra 
     {
-        static public SellazaLogClass mSellazaLogClass;
-        protected UpdateItemType mUpdateItemType; 
 
         #region Local helper functions
         // push a change into the delayed update pot 
