@@ -274,6 +274,18 @@ namespace RalteTec {
             return retValue;
         }
 
+        /// <summary>
+        /// Logs the exception with the message and, when it is not 0, the field id, and records
+        /// it as the last error for GetLastErrorStr. The last error is recorded even when logging
+        /// is off.
+        /// </summary>
+        public void LogException(Exception ex, string msgStr, int fieldId) {
+            if (mSellazaLogClass != null) {
+                mSellazaLogClass.SellazaLogError(SellazaLogClass.LOG_ERROR, msgStr, ex, fieldId);
+            }
+            SellazaLogClass.SetLastError(msgStr + ex.Message, ex.ToString());
+        }
+
         #endregion Connect_Methods
 
         #region Find Methods
@@ -390,6 +402,49 @@ namespace RalteTec {
                 }
             }
             return retItem;
+        }
+
+        /// <summary>
+        /// Asks the server for the recurring master of an occurrence or exception and returns the
+        /// master's id. Failures are logged and give null.
+        /// </summary>
+        public ItemIdType GetRecurringMasterFromOccurrenceId(ItemIdType occurrenceId) {
+            ItemIdType retItemId = null;
+            GetItemType itemRequest = new GetItemType();
+
+            itemRequest.ItemShape = new ItemResponseShapeType();
+            // Only the master's id is needed.
+            itemRequest.ItemShape.BaseShape = DefaultShapeNamesType.IdOnly;
+
+            RecurringMasterItemIdType masterItemId = new RecurringMasterItemIdType();
+            masterItemId.OccurrenceId = occurrenceId.Id;
+            masterItemId.ChangeKey = occurrenceId.ChangeKey;
+            itemRequest.ItemIds = new BaseItemIdType[] { masterItemId };
+
+            try {
+                GetItemResponseType response = mExchangeServiceBinding.GetItem(itemRequest);
+                if (Dordetra.mVerboseLogging) {
+                    if (mSellazaLogClass != null) {
+                        mSellazaLogClass.LogXmlMessage("GetRecurringMasterFromOccurrenceId", itemRequest, response, null);
+                    }
+                }
+                ItemInfoResponseMessageType firmItemType = response.ResponseMessages.Items[0] as ItemInfoResponseMessageType;
+                if (firmItemType != null) {
+                    if ((firmItemType.ResponseClass == ResponseClassType.Success) &&
+                        (firmItemType.Items.Items != null) &&
+                        (firmItemType.Items.Items.Length > 0)) {
+                        retItemId = firmItemType.Items.Items[0].ItemId;
+                    } else {
+                        if (mSellazaLogClass != null) {
+                            mSellazaLogClass.SellazaLog(1, "GetRecurringMasterFromOccurrenceId could not find master of id: " + occurrenceId.Id);
+                            mSellazaLogClass.SellazaLog(1, firmItemType.MessageText);
+                        }
+                    }
+                }
+            } catch (Exception ex) {
+                LogException(ex, "GetRecurringMasterFromOccurrenceId exception: ", 0);
+            }
+            return retItemId;
         }
 
         public double GetDoubleField(int fieldId, int sourceList) {

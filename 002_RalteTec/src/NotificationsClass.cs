@@ -71,6 +71,14 @@ namespace RalteTec
 		}
 
 		// ========== ========== ==========
+		public static NotificationsClass Create(Dordetra mainDordetra, SellazaLogClass mainSellazaLogClass, FolderIdType deletedFolderId)
+		{
+			NotificationsClass notificationsClass = new NotificationsClass(mainDordetra, mainSellazaLogClass);
+			notificationsClass.mDeletedFolderId = deletedFolderId;
+			return notificationsClass;
+		}
+
+		// ========== ========== ==========
 		public bool Notification_AddDeletedItem(int conduitIndex, ItemIdType itemId)
 		{
 			// Returns true when the id counts as a delete, even if it was already in the list.

@@ -1,0 +1,86 @@
+// Tests of Dordetra's LDAP look-ups (GetUsers, GetMailBoxes) against the slapd stand-in of stubs/ldap.
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace RalteTec.Tests
+{
+    /// <summary>
+    /// Runs stubs/ldap/start.sh on the first free port of 3390-3399 and stops slapd after the tests.
+    /// </summary>
+    public class SlapdFixture : IDisposable
+    {
+        public int Port;
+        string mDataDir;
+
+        public SlapdFixture()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/ldap/start.sh")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            for (Port = 3390; Port <= 3399; Port++)
+            {
+                mDataDir = Run(Path.Combine(dir, "stubs/ldap/start.sh"), Port.ToString());
+                if (mDataDir != null) return;
+            }
+            throw new Exception("slapd did not start on any port 3390-3399");
+        }
+
+        public void Dispose()
+        {
+            Run("/bin/sh", "-c \"kill $(cat " + mDataDir + "/slapd.pid); while [ -e " + mDataDir + "/slapd.pid ]; do sleep 0.1; done; rm -rf " + mDataDir + "\"");
+        }
+
+        static string Run(string file, string args)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return p.ExitCode == 0 ? output : null;
+            }
+        }
+    }
+
+    public class DirectoryTests : IClassFixture<SlapdFixture>
+    {
+        const string Admin = "cn=admin,dc=example,dc=test";
+        string mPath;
+
+        public DirectoryTests(SlapdFixture slapd)
+        {
+            mPath = "LDAP://127.0.0.1:" + slapd.Port + "/dc=example,dc=test";
+        }
+
+        [Fact]
+        public void GetUsers_GivesOneRowPerUserWithMail()
+        {
+            Dordetra dordetra = new Dordetra();
+            Assert.Equal("Alice A.\talice@example.test\tAlice Archer\nBob B.\tbob@example.test\tBob Baker\n",
+                dordetra.GetUsers(mPath, Admin, "secret"));
+            Assert.Equal(0, dordetra.GetUsers_LastErrCode());
+        }
+
+        [Fact]
+        public void GetUsers_ErrorGivesMessageAndCodeUntilNextGoodCall()
+        {
+            Dordetra dordetra = new Dordetra();
+            Assert.Equal("Invalid Credentials", dordetra.GetUsers(mPath, Admin, "wrong"));
+            Assert.NotEqual(0, dordetra.GetUsers_LastErrCode());
+            Assert.Equal("No Such Object", dordetra.GetUsers(mPath.Replace("example", "nowhere"), Admin, "secret"));
+            Assert.NotEqual(0, dordetra.GetUsers_LastErrCode());
+            dordetra.GetUsers(mPath, Admin, "secret");
+            Assert.Equal(0, dordetra.GetUsers_LastErrCode());
+        }
+
+        // Under Mono the getter of DirectorySearcher.Sort throws NotImplementedException before any
+        // LDAP request is made, so GetMailBoxes logs it and returns an empty table (see README).
+        [Fact]
+        public void GetMailBoxes_UnderMonoGivesEmptyTable()
+        {
+            Assert.Empty(new Dordetra().GetMailBoxes("alice"));
+        }
+    }
+}
