@@ -56,6 +56,7 @@ namespace RalteTec {
         protected RecurrenceRangeBaseType mRecurrenceRange;
 
         protected NotificationsClass mNotificationClass;
+        public NotificationsClass Notifications { get { return mNotificationClass; } }
         protected FolderIdType mDeletedFolderId;
 
         protected int mGetUsers_lastErr;
@@ -108,12 +109,12 @@ namespace RalteTec {
             }
 
             try {
-                mSellazaLogClass.SellazaLog(3, "Checking registry for settings");
+                if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Checking registry for settings");
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BradaVex");
                 if (key != null) {
                     Object oValue = key.GetValue("IgnoreCertError");
                     if (oValue != null) {
-                        mSellazaLogClass.SellazaLog(3, "Value: " + oValue.ToString());
+                        if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Value: " + oValue.ToString());
                         // The value must be stored as a DWORD. Any other type makes the cast
                         // throw, and the catch below only logs it, leaving certificate handling
                         // unchanged.
@@ -140,7 +141,7 @@ namespace RalteTec {
                                                             return (request != null) && (ignoreCertHost != null) &&
                                                                 string.Equals(request.RequestUri.Host, ignoreCertHost, StringComparison.OrdinalIgnoreCase);
                                                         };
-                            mSellazaLogClass.SellazaLog(3, "Ignoring invalid certificate errors");
+                            if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Ignoring invalid certificate errors");
                         }
                     }
                 }
@@ -187,6 +188,9 @@ namespace RalteTec {
                     mDeletedFolderId = GetDeletedFolderId();
                     if (mDeletedFolderId != null) {
                         retBool = true;
+                        if (mNotificationClass == null) {
+                            mNotificationClass = NotificationsClass.Create(this, mSellazaLogClass, mDeletedFolderId);
+                        }
                     } else {
                         retBool = false;
                     }

@@ -244,13 +244,13 @@ namespace Dordetra.ExchangeWebServices {
     public enum ItemChoiceType {
         
         /// <remarks/>
+        PrimarySmtpAddress,
+        
+        /// <remarks/>
         PrincipalName,
         
         /// <remarks/>
         SID,
-        
-        /// <remarks/>
-        PrimarySmtpAddress,
     }
     
     /// <remarks/>

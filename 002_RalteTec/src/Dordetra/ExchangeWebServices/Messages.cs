@@ -757,28 +757,28 @@ namespace Dordetra.ExchangeWebServices {
         DeleteItemResponseMessage,
         
         /// <remarks/>
-        GetItemResponseMessage,
+        FindItemResponseMessage,
         
         /// <remarks/>
-        UpdateItemResponseMessage,
+        GetEventsResponseMessage,
         
         /// <remarks/>
         GetFolderResponseMessage,
         
         /// <remarks/>
-        FindItemResponseMessage,
+        GetItemResponseMessage,
         
         /// <remarks/>
         ResolveNamesResponseMessage,
-        
-        /// <remarks/>
-        GetEventsResponseMessage,
         
         /// <remarks/>
         SubscribeResponseMessage,
         
         /// <remarks/>
         UnsubscribeResponseMessage,
+        
+        /// <remarks/>
+        UpdateItemResponseMessage,
     }
     
     /// <remarks/>
