@@ -2,6 +2,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using Xunit;
 
 namespace RalteTec.Tests
@@ -16,15 +17,23 @@ namespace RalteTec.Tests
 
         public SlapdFixture()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/ldap/start.sh")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            string script = FindScript();
             for (Port = 3390; Port <= 3399; Port++)
             {
-                mDataDir = Run(Path.Combine(dir, "stubs/ldap/start.sh"), Port.ToString());
+                mDataDir = Run("/bin/bash", "\"" + script + "\" " + Port);
                 if (mDataDir != null) return;
             }
             throw new Exception("slapd did not start on any port 3390-3399");
+        }
+
+        // Above the test assembly, else above this source file (when built into another output folder).
+        static string FindScript([CallerFilePath] string source = "")
+        {
+            foreach (string start in new[] { Path.GetDirectoryName(typeof(SlapdFixture).Assembly.Location), Path.GetDirectoryName(source) })
+                for (string dir = start; dir != null; dir = Path.GetDirectoryName(dir))
+                    if (File.Exists(Path.Combine(dir, "stubs/ldap/start.sh")))
+                        return Path.Combine(dir, "stubs/ldap/start.sh");
+            throw new InvalidOperationException("stubs/ldap/start.sh not found");
         }
 
         public void Dispose()
@@ -80,7 +89,12 @@ namespace RalteTec.Tests
         [Fact]
         public void GetMailBoxes_UnderMonoGivesEmptyTable()
         {
-            Assert.Empty(new Dordetra().GetMailBoxes("alice"));
+            Dordetra dordetra = new Dordetra();
+            Assert.Empty(dordetra.GetMailBoxes("alice"));
+            string shortStr, longStr;
+            Assert.Equal(1, dordetra.GetLastErrorStr(out shortStr, out longStr));
+            Assert.Equal("GetMailBoxes exception: The method or operation is not implemented.", shortStr);
+            Assert.Contains("DirectorySearcher.get_Sort", longStr);
         }
     }
 }
