@@ -29,10 +29,11 @@ namespace RalteTecExample
             Console.WriteLine("Connected: " + versionStr);
 
             dordetra.ClearUpdateRecord(kContacts);
-            dordetra.SetStringField(256, args.Length > 3 ? args[3] : "Ada");
+            string givenName = args.Length > 3 ? args[3] : "Ada";
+            dordetra.SetStringField(256, givenName);
             dordetra.SetStringField(258, args.Length > 4 ? args[4] : "Lovelace");
             dordetra.SetStringField(263, args.Length > 5 ? args[5] : "Analytical Engines");
-            dordetra.SetStringField(270, "ada@example.test");
+            dordetra.SetStringField(270, givenName.ToLower() + "@example.test");
             Console.WriteLine("Added contact: " + dordetra.CommitUpdateRecord());
 
             int count = dordetra.InitConduit(kContacts, "", 1.0, 0);
