@@ -19,8 +19,9 @@ namespace RalteTec
                 // newValue is an OLE Automation date: whole days since 30 Dec 1899 plus a fraction
                 // of a day, so 1.5 is 31 Dec 1899 12:00. FromOADate throws for values outside its
                 // range; the catch below then logs and the method returns false, because success
-                // is only set after the conversion.
-                DateTime dt = DateTime.FromOADate(newValue);
+                // is only set after the conversion. The date is local time (as the getters return
+                // it), so it is marked local and goes to the server with its UTC offset.
+                DateTime dt = DateTime.SpecifyKind(DateTime.FromOADate(newValue), DateTimeKind.Local);
                 // success stays true from here for every handled fieldId, even when a branch finds
                 // nothing to change or skips the value. Only the default case and an exception
                 // turn it back to false.

@@ -221,7 +221,8 @@ namespace RalteTec
 						            }
 						        }
 						    }
-                            records_deleted = DeleteList(iType, itemsList, queryEwsType);
+                            // When every item is spared nothing is sent: a server rejects an empty id list.
+                            if (itemsList.Count > 0) records_deleted = DeleteList(iType, itemsList, queryEwsType);
 					    }
 						else
 						{

@@ -350,7 +350,9 @@ namespace RalteTec {
             // A text body is requested so that the body arrives without HTML markup.
             itemRequest.ItemShape.BodyType = BodyTypeResponseType.Text;             //to get body cleanly
 
-            if (mCurrentConduit_EwsItemType == DistinguishedFolderIdNameType.contacts) {
+            // Found and loaded contacts are read here whatever type the current conduit has, so
+            // every read beyond ids asks for the user fields; other items simply lack them.
+            if (desiredProperties != DefaultShapeNamesType.IdOnly) {
                 // For contacts, four extra string properties from the Address property set are
                 // requested by numeric id. The loop fills one slot per id, so propCount must match
                 // the number of cases in the switch.

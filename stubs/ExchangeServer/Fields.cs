@@ -350,7 +350,8 @@ namespace ExchangeServer
                 if (Matches(pattern, d, first))
                 {
                     n++;
-                    yield return DateTime.SpecifyKind(d + m.Start.TimeOfDay, DateTimeKind.Utc);
+                    // Days count in the server's local zone, as a meeting time zone would have them.
+                    yield return DateTime.SpecifyKind(d + m.Start.ToLocalTime().TimeOfDay, DateTimeKind.Local).ToUniversalTime();
                 }
         }
 
