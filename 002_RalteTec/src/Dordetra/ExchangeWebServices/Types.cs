@@ -2185,10 +2185,6 @@ namespace Dordetra.ExchangeWebServices {
         [System.Xml.Serialization.XmlElementAttribute("RelativeMonthlyRecurrence", typeof(RelativeMonthlyRecurrencePatternType))]
         [System.Xml.Serialization.XmlElementAttribute("RelativeYearlyRecurrence", typeof(RelativeYearlyRecurrencePatternType))]
         [System.Xml.Serialization.XmlElementAttribute("WeeklyRecurrence", typeof(WeeklyRecurrencePatternType))]
-        [System.Xml.Serialization.XmlElementAttribute("DailyRegeneration", typeof(DailyRegeneratingPatternType))]
-        [System.Xml.Serialization.XmlElementAttribute("MonthlyRegeneration", typeof(MonthlyRegeneratingPatternType))]
-        [System.Xml.Serialization.XmlElementAttribute("WeeklyRegeneration", typeof(WeeklyRegeneratingPatternType))]
-        [System.Xml.Serialization.XmlElementAttribute("YearlyRegeneration", typeof(YearlyRegeneratingPatternType))]
         public RecurrencePatternBaseType Item {
             get {
                 return this.itemField;
@@ -2216,11 +2212,6 @@ namespace Dordetra.ExchangeWebServices {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelativeYearlyRecurrencePatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AbsoluteYearlyRecurrencePatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IntervalRecurrencePatternBaseType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RegeneratingPatternBaseType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(YearlyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(MonthlyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeeklyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DailyRegeneratingPatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelativeMonthlyRecurrencePatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AbsoluteMonthlyRecurrencePatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeeklyRecurrencePatternType))]
@@ -2234,11 +2225,6 @@ namespace Dordetra.ExchangeWebServices {
     }
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RegeneratingPatternBaseType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(YearlyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(MonthlyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeeklyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DailyRegeneratingPatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(RelativeMonthlyRecurrencePatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AbsoluteMonthlyRecurrencePatternType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeeklyRecurrencePatternType))]
@@ -2261,55 +2247,6 @@ namespace Dordetra.ExchangeWebServices {
                 this.intervalField = value;
             }
         }
-    }
-    
-    /// <remarks/>
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(YearlyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(MonthlyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(WeeklyRegeneratingPatternType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DailyRegeneratingPatternType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
-    public abstract partial class RegeneratingPatternBaseType : IntervalRecurrencePatternBaseType {
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
-    public partial class DailyRegeneratingPatternType : RegeneratingPatternBaseType {
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
-    public partial class WeeklyRegeneratingPatternType : RegeneratingPatternBaseType {
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
-    public partial class MonthlyRegeneratingPatternType : RegeneratingPatternBaseType {
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
-    public partial class YearlyRegeneratingPatternType : RegeneratingPatternBaseType {
     }
     
     /// <remarks/>
