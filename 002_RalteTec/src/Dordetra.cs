@@ -188,9 +188,7 @@ namespace RalteTec {
                     mDeletedFolderId = GetDeletedFolderId();
                     if (mDeletedFolderId != null) {
                         retBool = true;
-                        if (mNotificationClass == null) {
-                            mNotificationClass = NotificationsClass.Create(this, mSellazaLogClass, mDeletedFolderId);
-                        }
+                        mNotificationClass = NotificationsClass.Create(this, mSellazaLogClass, mDeletedFolderId);
                     } else {
                         retBool = false;
                     }

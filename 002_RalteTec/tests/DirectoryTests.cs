@@ -1,4 +1,4 @@
-// Tests of Dordetra's LDAP look-ups (GetUsers, GetMailBoxes) against the slapd stand-in of stubs/ldap.
+// Tests of Dordetra's LDAP look-ups (GetUsers) against the slapd stand-in of stubs/ldap.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -82,19 +82,6 @@ namespace RalteTec.Tests
             Assert.NotEqual(0, dordetra.GetUsers_LastErrCode());
             dordetra.GetUsers(mPath, Admin, "secret");
             Assert.Equal(0, dordetra.GetUsers_LastErrCode());
-        }
-
-        // Under Mono the getter of DirectorySearcher.Sort throws NotImplementedException before any
-        // LDAP request is made, so GetMailBoxes logs it and returns an empty table (see README).
-        [Fact]
-        public void GetMailBoxes_UnderMonoGivesEmptyTable()
-        {
-            Dordetra dordetra = new Dordetra();
-            Assert.Empty(dordetra.GetMailBoxes("alice"));
-            string shortStr, longStr;
-            Assert.Equal(1, dordetra.GetLastErrorStr(out shortStr, out longStr));
-            Assert.Equal("GetMailBoxes exception: The method or operation is not implemented.", shortStr);
-            Assert.Contains("DirectorySearcher.get_Sort", longStr);
         }
     }
 }

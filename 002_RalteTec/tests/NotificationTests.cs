@@ -28,6 +28,17 @@ public class NotificationTests : IClassFixture<ExchangeFixture>
         return d.Notifications;
     }
 
+    // Another client moves an item to Deleted Items instead of deleting it outright.
+    private static void MoveToDeletedItems(RalteTec.Dordetra other, string id)
+    {
+        DeleteItemResponseType response = other.mExchangeServiceBinding.DeleteItem(new DeleteItemType
+        {
+            DeleteType = DisposalType.MoveToDeletedItems,
+            ItemIds = new BaseItemIdType[] { new ItemIdType { Id = id } }
+        });
+        Assert.Equal(ResponseClassType.Success, response.ResponseMessages.Items[0].ResponseClass);
+    }
+
     private static string[] Lines(StringWriter output)
     {
         return output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
@@ -47,13 +58,7 @@ public class NotificationTests : IClassFixture<ExchangeFixture>
         Assert.True(mine.SetStringField(263, "Changed Co"));
         Assert.NotEqual("", mine.CommitUpdateRecord());
         Assert.True(other.DeleteById(65, removed));
-        // Another client moves an item to Deleted Items instead of deleting it outright.
-        DeleteItemResponseType response = other.mExchangeServiceBinding.DeleteItem(new DeleteItemType
-        {
-            DeleteType = DisposalType.MoveToDeletedItems,
-            ItemIds = new BaseItemIdType[] { new ItemIdType { Id = moved } }
-        });
-        Assert.Equal(ResponseClassType.Success, response.ResponseMessages.Items[0].ResponseClass);
+        MoveToDeletedItems(other, moved);
 
         Assert.Equal(3, notifications.Notifications_Pull(65, 0));
         Assert.Equal(2, notifications.Notifications_Pull(65, 1));
@@ -125,5 +130,16 @@ public class NotificationTests : IClassFixture<ExchangeFixture>
             Assert.Equal(ResponseCodeType.ErrorSubscriptionNotFound, events.ResponseMessages.Items[0].ResponseCode);
         }
         other.Disconnect();
+
+        // Connected again, to bob's mailbox, the notifications know bob's Deleted Items folder.
+        Assert.True(mine.Connect(mFixture.Url, "bob", "secret2", "", ""));
+        string moved = AddContact(mine, "MovedAfterReconnect");
+        RalteTec.NotificationsClass again = StartBoth(mine);
+        RalteTec.Dordetra bob = mFixture.Connect("bob@example.test");
+        MoveToDeletedItems(bob, moved);
+        Assert.Equal(1, again.Notifications_Pull(65, 1));
+        Assert.Equal(moved, again.GetNextDeleted(65));
+        mine.Disconnect();
+        bob.Disconnect();
     }
 }
