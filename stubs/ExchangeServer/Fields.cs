@@ -132,25 +132,11 @@ namespace ExchangeServer
             return t.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt32(t.Substring(2), 16) : int.Parse(t, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The value a path names on an item, or null when the item has none.</summary>
+        /// <summary>The value a field path (the only kind restrictions and sort orders use here) names on an item, or null.</summary>
         public static object Get(ItemType item, BasePathToElementType path)
         {
-            var u = path as PathToUnindexedFieldType;
-            if (u != null)
-            {
-                PropertyInfo p = Member(item.GetType(), Element(u));
-                return p == null ? null : Value(item, p);
-            }
-            var x = path as PathToIndexedFieldType;
-            if (x != null)
-            {
-                string member;
-                PropertyInfo coll = Member(item.GetType(), CollectionName(x, out member));
-                object en = coll == null ? null : Entry((Array)coll.GetValue(item), x.FieldIndex);
-                return en == null ? null : Get(en, member);
-            }
-            ExtendedPropertyType e = Ext(item, path as PathToExtendedFieldType);
-            return e == null ? null : e.Item;
+            PropertyInfo p = Member(item.GetType(), Element((PathToUnindexedFieldType)path));
+            return p == null ? null : Value(item, p);
         }
 
         /// <summary>
@@ -249,7 +235,6 @@ namespace ExchangeServer
         /// <summary>Evaluates a restriction on an item; NotSupportedException for expressions the stand-in does not know.</summary>
         public static bool Match(SearchExpressionType x, ItemType item)
         {
-            string kind = x.GetType().Name;
             if (x is AndType) return ((AndType)x).Items.All(i => Match(i, item));
             var c = x as ContainsExpressionType;
             if (c != null)
@@ -260,32 +245,17 @@ namespace ExchangeServer
                 if (text == null || k == null) return false;
                 StringComparison cmp = c.ContainmentComparisonSpecified && c.ContainmentComparison.ToString().Contains("IgnoreCase")
                     ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
-                switch (c.ContainmentModeSpecified ? c.ContainmentMode.ToString() : "FullString")
-                {
-                    case "FullString": return string.Equals(text, k, cmp);
-                    case "Prefixed": return text.StartsWith(k, cmp);
-                    case "PrefixOnWords": return text.Split(' ').Any(w => w.StartsWith(k, cmp));
-                    default: return text.IndexOf(k, cmp) >= 0;
-                }
+                if (!c.ContainmentModeSpecified || c.ContainmentMode == ContainmentModeType.FullString) return string.Equals(text, k, cmp);
+                return text.IndexOf(k, cmp) >= 0;
             }
-            var two = x as TwoOperandExpressionType;
+            var two = x as IsGreaterThanOrEqualToType;
             if (two != null && two.FieldURIOrConstant != null)
             {
                 object left = Get(item, two.Item), raw = two.FieldURIOrConstant.Item;
-                object right = raw is ConstantValueType ? Parse(((ConstantValueType)raw).Value, left) : Get(item, raw as BasePathToElementType);
-                if (left == null || right == null) return false;
-                int r = Comparer<object>.Default.Compare(left, right);
-                switch (kind)
-                {
-                    case "IsEqualToType": return r == 0;
-                    case "IsNotEqualToType": return r != 0;
-                    case "IsGreaterThanType": return r > 0;
-                    case "IsGreaterThanOrEqualToType": return r >= 0;
-                    case "IsLessThanType": return r < 0;
-                    case "IsLessThanOrEqualToType": return r <= 0;
-                }
+                object right = raw is ConstantValueType ? Parse(((ConstantValueType)raw).Value, left) : null;
+                return left != null && right != null && Comparer<object>.Default.Compare(left, right) >= 0;
             }
-            throw new NotSupportedException("The restriction " + kind + " is not supported by this server.");
+            throw new NotSupportedException("The restriction " + x.GetType().Name + " is not supported by this server.");
         }
 
         static object Parse(string s, object like)

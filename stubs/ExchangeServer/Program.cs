@@ -98,7 +98,6 @@ namespace ExchangeServer
                 string answer;
                 int status = 200;
                 try { answer = Handle(acct, request); }
-                catch (XmlException ex) { status = 500; answer = Fault("Client", "The request failed schema validation: " + ex.Message); }
                 catch (Exception ex) { status = 500; answer = Fault("Server", "ErrorInternalServerError: " + ex); }
                 byte[] bytes = Encoding.UTF8.GetBytes(answer);
                 ctx.Response.StatusCode = status;
@@ -145,32 +144,10 @@ namespace ExchangeServer
             var ns = new XmlNamespaceManager(doc.NameTable);
             ns.AddNamespace("s", S);
             ns.AddNamespace("t", T);
-            var body = doc.SelectSingleNode("/s:Envelope/s:Body/*", ns) as XmlElement;
-            if (body == null) throw new XmlException("no SOAP 1.1 Envelope/Body element");
+            var body = (XmlElement)doc.SelectSingleNode("/s:Envelope/s:Body/*", ns);
             string op = body.LocalName;
-            Type reqType = body.NamespaceURI == M ? Store.ProxyType(op + "Type") : null;
             Type respType = Store.ProxyType(op + "ResponseType");
-            if (reqType == null || respType == null || !Store.Handles(op))
-            {
-                if (body.NamespaceURI != M) throw new XmlException("unknown element " + body.Name);
-                // An operation of the schema that this stand-in does not do.
-                return Envelope(w =>
-                {
-                    w.WriteStartElement("m", op + "Response", M);
-                    w.WriteStartElement("m", "ResponseMessages", M);
-                    w.WriteStartElement("m", op + "ResponseMessage", M);
-                    w.WriteAttributeString("ResponseClass", "Error");
-                    w.WriteElementString("MessageText", M, "The request is invalid: this server does not offer " + op + ".");
-                    w.WriteElementString("ResponseCode", M, "ErrorInvalidRequest");
-                    w.WriteElementString("DescriptiveLinkKey", M, "0");
-                    w.WriteEndElement();
-                    w.WriteEndElement();
-                    w.WriteEndElement();
-                });
-            }
-            object req;
-            try { req = Serializer(reqType, op).Deserialize(new XmlNodeReader(body)); }
-            catch (InvalidOperationException ex) { throw new XmlException((ex.InnerException ?? ex).Message); }
+            object req = Serializer(Store.ProxyType(op + "Type"), op).Deserialize(new XmlNodeReader(body));
 
             var sid = doc.SelectSingleNode("/s:Envelope/s:Header/t:ExchangeImpersonation/t:ConnectingSID/t:PrimarySmtpAddress", ns);
             object resp;

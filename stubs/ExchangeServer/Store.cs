@@ -30,7 +30,6 @@ namespace ExchangeServer
         public long Seq;
         public string Kind, Folder, OldFolder;
         public ItemIdType Id, OldId;
-        public DateTime Time;
     }
 
     class Subscription
@@ -53,7 +52,7 @@ namespace ExchangeServer
 
         public FolderIdType FolderId(string name)
         {
-            return new FolderIdType { Id = Store.B64("folder|" + Smtp + "|" + name), ChangeKey = "AQAAABYAAAA=" };
+            return new FolderIdType { Id = Store.B64("folder|" + Smtp + "|" + name) };
         }
     }
 
@@ -93,11 +92,6 @@ namespace ExchangeServer
             return typeof(ItemType).Assembly.GetType(typeof(ItemType).Namespace + "." + name);
         }
 
-        public bool Handles(string op)
-        {
-            return GetType().GetMethod(op, BindingFlags.NonPublic | BindingFlags.Instance) != null;
-        }
-
         public Account FindAccount(string address)
         {
             if (address.StartsWith("SMTP:", StringComparison.OrdinalIgnoreCase)) address = address.Substring(5);
@@ -109,14 +103,7 @@ namespace ExchangeServer
         {
             List<ResponseMessageType> messages;
             if (box == null) messages = One(Msg(op, "ErrorNonExistentMailbox"));
-            else
-                try { messages = (List<ResponseMessageType>)GetType().GetMethod(op, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, new[] { request, box }); }
-                catch (TargetInvocationException ex)
-                {
-                    // A request without an element the schema requires (ItemIds, ItemChanges, ...) fails schema validation.
-                    if (ex.InnerException is NullReferenceException) throw new System.Xml.XmlException("a required element is missing");
-                    throw ex.InnerException;
-                }
+            else messages = (List<ResponseMessageType>)GetType().GetMethod(op, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, new[] { request, box });
             var array = new ArrayOfResponseMessagesType { Items = messages.ToArray() };
             PropertyInfo names = typeof(ArrayOfResponseMessagesType).GetProperty("ItemsElementName");
             Array choice = Array.CreateInstance(names.PropertyType.GetElementType(), messages.Count);
@@ -142,7 +129,6 @@ namespace ExchangeServer
             m.ResponseClass = code == null ? ResponseClassType.Success : failure;
             Fields.Put(m, "ResponseCode", code ?? "NoError");
             if (code != null) m.MessageText = texts.ContainsKey(code) ? texts[code] : code;
-            Fields.Put(m, "DescriptiveLinkKey", 0);
             return m;
         }
 
@@ -207,7 +193,7 @@ namespace ExchangeServer
         {
             box.Changes.Add(new Change
             {
-                Seq = ++box.Seq, Kind = kind, Folder = folder, OldFolder = oldFolder, Time = Now(),
+                Seq = ++box.Seq, Kind = kind, Folder = folder, OldFolder = oldFolder,
                 Id = new ItemIdType { Id = id.Id, ChangeKey = id.ChangeKey }, OldId = oldId
             });
         }
@@ -278,7 +264,6 @@ namespace ExchangeServer
             Fields.Put(x, "Start", occurrence.Value);
             Fields.Put(x, "OriginalStart", occurrence.Value);
             Fields.Put(x, "CalendarItemType1", "Occurrence");
-            Fields.Put(x, "IsRecurring", true);
             x.ItemId = new ItemIdType { Id = OccurrenceId(m.ItemId.Id, occurrence.Value), ChangeKey = m.ItemId.ChangeKey };
             return x;
         }
@@ -338,7 +323,6 @@ namespace ExchangeServer
                     Fields.Put(cal, "End", first + length);
                 }
                 Fields.Put(cal, "CalendarItemType1", master ? "RecurringMaster" : "Single");
-                Fields.Put(cal, "IsRecurring", false);
                 Func<DateTime, OccurrenceInfoType> info = start =>
                 {
                     CalendarItemType x;
@@ -590,24 +574,13 @@ namespace ExchangeServer
             var found = new List<ResolutionType>();
             foreach (Account a in Accounts)
                 if (EwsStandIn.Eq(a.Smtp, q) || starts(a.Name) || starts(a.User) || starts(a.Smtp))
-                    found.Add(new ResolutionType
-                    {
-                        Mailbox = new EmailAddressType { EmailAddress = a.Smtp },
-                        Contact = req.ReturnFullContactData ? new ContactItemType
-                        {
-                            EmailAddresses = new[] { new EmailAddressDictionaryEntryType { Key = EmailAddressKeyType.EmailAddress1, Value = "SMTP:" + a.Smtp } }
-                        } : null
-                    });
+                    found.Add(new ResolutionType { Mailbox = new EmailAddressType { EmailAddress = a.Smtp } });
             foreach (ContactItemType c in box.Items.Values.Where(x => x.Folder == "contacts").Select(x => x.Item).OfType<ContactItemType>())
             {
                 string value = (c.EmailAddresses ?? new EmailAddressDictionaryEntryType[0]).Select(x => x.Value)
                     .Select(v => v != null && v.StartsWith("SMTP:", StringComparison.OrdinalIgnoreCase) ? v.Substring(5) : v).FirstOrDefault(v => !string.IsNullOrEmpty(v));
                 if (value != null && (EwsStandIn.Eq(value, q) || starts(c.GivenName) || starts(c.Surname)))
-                {
-                    ContactItemType full = req.ReturnFullContactData ? Fields.Clone(c) : null;
-                    if (full != null) full.ExtendedProperty = null;
-                    found.Add(new ResolutionType { Mailbox = new EmailAddressType { EmailAddress = value }, Contact = full });
-                }
+                    found.Add(new ResolutionType { Mailbox = new EmailAddressType { EmailAddress = value } });
             }
             if (found.Count == 0) return One(Msg("ResolveNames", "ErrorNameResolutionNoResults"));
             var m = (ResolveNamesResponseMessageType)Msg("ResolveNames", found.Count > 1 ? "ErrorNameResolutionMultipleResults" : null, ResponseClassType.Warning);
@@ -652,15 +625,10 @@ namespace ExchangeServer
                 BaseObjectChangedEventType ev = c.Kind == "ModifiedEvent" ? new ModifiedEventType()
                     : c.Kind == "MovedEvent" ? new MovedCopiedEventType() : new BaseObjectChangedEventType();
                 ev.Watermark = Mark(c.Seq);
-                Fields.Put(ev, "TimeStamp", c.Time);
                 ev.Item = c.Id;
                 ev.ParentFolderId = s.Box.FolderId(c.Folder);
                 var moved = ev as MovedCopiedEventType;
-                if (moved != null)
-                {
-                    moved.Item1 = c.OldId;
-                    Fields.Put(moved, "OldParentFolderId", s.Box.FolderId(c.OldFolder));
-                }
+                if (moved != null) moved.Item1 = c.OldId;
                 events.Add(ev);
                 names.Add(c.Kind);
             }
@@ -669,9 +637,7 @@ namespace ExchangeServer
                 events.Add(new BaseNotificationEventType { Watermark = Mark(Math.Max(from, s.Box.Seq)) });
                 names.Add("StatusEvent");
             }
-            var n = new NotificationType { SubscriptionId = s.Id, Items = events.ToArray() };
-            Fields.Put(n, "PreviousWatermark", req.Watermark);
-            Fields.Put(n, "MoreEvents", changes.Count > 50);
+            var n = new NotificationType { Items = events.ToArray() };
             PropertyInfo choice = typeof(NotificationType).GetProperty("ItemsElementName");
             Array kinds = Array.CreateInstance(choice.PropertyType.GetElementType(), names.Count);
             for (int i = 0; i < names.Count; i++) kinds.SetValue(Enum.Parse(kinds.GetType().GetElementType(), names[i]), i);

@@ -803,12 +803,6 @@ namespace Dordetra.ExchangeWebServices {
         
         private bool responseCodeFieldSpecified;
         
-        private int descriptiveLinkKeyField;
-        
-        private bool descriptiveLinkKeyFieldSpecified;
-        
-        private ResponseMessageTypeMessageXml messageXmlField;
-        
         private ResponseClassType responseClassField;
         
         /// <remarks/>
@@ -843,37 +837,6 @@ namespace Dordetra.ExchangeWebServices {
         }
         
         /// <remarks/>
-        public int DescriptiveLinkKey {
-            get {
-                return this.descriptiveLinkKeyField;
-            }
-            set {
-                this.descriptiveLinkKeyField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool DescriptiveLinkKeySpecified {
-            get {
-                return this.descriptiveLinkKeyFieldSpecified;
-            }
-            set {
-                this.descriptiveLinkKeyFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public ResponseMessageTypeMessageXml MessageXml {
-            get {
-                return this.messageXmlField;
-            }
-            set {
-                this.messageXmlField = value;
-            }
-        }
-        
-        /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public ResponseClassType ResponseClass {
             get {
@@ -881,28 +844,6 @@ namespace Dordetra.ExchangeWebServices {
             }
             set {
                 this.responseClassField = value;
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.microsoft.com/exchange/services/2006/messages")]
-    public partial class ResponseMessageTypeMessageXml {
-        
-        private System.Xml.XmlElement[] anyField;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any {
-            get {
-                return this.anyField;
-            }
-            set {
-                this.anyField = value;
             }
         }
     }
@@ -2076,8 +2017,6 @@ namespace Dordetra.ExchangeWebServices {
         
         private string idField;
         
-        private string changeKeyField;
-        
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Id {
@@ -2088,18 +2027,7 @@ namespace Dordetra.ExchangeWebServices {
                 this.idField = value;
             }
         }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string ChangeKey {
-            get {
-                return this.changeKeyField;
             }
-            set {
-                this.changeKeyField = value;
-            }
-        }
-    }
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -2285,8 +2213,6 @@ namespace Dordetra.ExchangeWebServices {
         
         private EmailAddressType mailboxField;
         
-        private ContactItemType contactField;
-        
         /// <remarks/>
         public EmailAddressType Mailbox {
             get {
@@ -2296,17 +2222,7 @@ namespace Dordetra.ExchangeWebServices {
                 this.mailboxField = value;
             }
         }
-        
-        /// <remarks/>
-        public ContactItemType Contact {
-            get {
-                return this.contactField;
             }
-            set {
-                this.contactField = value;
-            }
-        }
-    }
     
     /// <remarks/>
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PullSubscriptionRequestType))]
@@ -2399,45 +2315,9 @@ namespace Dordetra.ExchangeWebServices {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
     public partial class NotificationType {
         
-        private string subscriptionIdField;
-        
-        private string previousWatermarkField;
-        
-        private bool moreEventsField;
-        
         private BaseNotificationEventType[] itemsField;
         
         private ItemsChoiceType[] itemsElementNameField;
-        
-        /// <remarks/>
-        public string SubscriptionId {
-            get {
-                return this.subscriptionIdField;
-            }
-            set {
-                this.subscriptionIdField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string PreviousWatermark {
-            get {
-                return this.previousWatermarkField;
-            }
-            set {
-                this.previousWatermarkField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public bool MoreEvents {
-            get {
-                return this.moreEventsField;
-            }
-            set {
-                this.moreEventsField = value;
-            }
-        }
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("CopiedEvent", typeof(MovedCopiedEventType))]
@@ -2532,21 +2412,9 @@ namespace Dordetra.ExchangeWebServices {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/exchange/services/2006/types")]
     public partial class BaseObjectChangedEventType : BaseNotificationEventType {
         
-        private System.DateTime timeStampField;
-        
         private object itemField;
         
         private FolderIdType parentFolderIdField;
-        
-        /// <remarks/>
-        public System.DateTime TimeStamp {
-            get {
-                return this.timeStampField;
-            }
-            set {
-                this.timeStampField = value;
-            }
-        }
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("FolderId", typeof(FolderIdType))]
@@ -2590,8 +2458,6 @@ namespace Dordetra.ExchangeWebServices {
         
         private object item1Field;
         
-        private FolderIdType oldParentFolderIdField;
-        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("OldFolderId", typeof(FolderIdType))]
         [System.Xml.Serialization.XmlElementAttribute("OldItemId", typeof(ItemIdType))]
@@ -2603,17 +2469,7 @@ namespace Dordetra.ExchangeWebServices {
                 this.item1Field = value;
             }
         }
-        
-        /// <remarks/>
-        public FolderIdType OldParentFolderId {
-            get {
-                return this.oldParentFolderIdField;
             }
-            set {
-                this.oldParentFolderIdField = value;
-            }
-        }
-    }
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
