@@ -239,8 +239,7 @@ namespace ExchangeServer
             var c = x as ContainsExpressionType;
             if (c != null)
             {
-                object v = Get(item, c.Item);
-                string text = v is IEnumerable && !(v is string) ? string.Join(" ", ((IEnumerable)v).Cast<object>()) : v as string;
+                string text = Get(item, c.Item) as string;
                 string k = c.Constant == null ? null : c.Constant.Value;
                 if (text == null || k == null) return false;
                 StringComparison cmp = c.ContainmentComparisonSpecified && c.ContainmentComparison.ToString().Contains("IgnoreCase")
@@ -251,20 +250,13 @@ namespace ExchangeServer
             var two = x as IsGreaterThanOrEqualToType;
             if (two != null && two.FieldURIOrConstant != null)
             {
-                object left = Get(item, two.Item), raw = two.FieldURIOrConstant.Item;
-                object right = raw is ConstantValueType ? Parse(((ConstantValueType)raw).Value, left) : null;
-                return left != null && right != null && Comparer<object>.Default.Compare(left, right) >= 0;
+                // The library compares a time (item:LastModifiedTime) with a constant.
+                var left = Get(item, two.Item) as DateTime?;
+                var k = two.FieldURIOrConstant.Item as ConstantValueType;
+                return left != null && k != null && k.Value != null
+                    && left.Value >= Utc(XmlConvert.ToDateTime(k.Value, XmlDateTimeSerializationMode.RoundtripKind), false);
             }
             throw new NotSupportedException("The restriction " + x.GetType().Name + " is not supported by this server.");
-        }
-
-        static object Parse(string s, object like)
-        {
-            if (s == null || like == null) return s;
-            if (like is DateTime) return Utc(XmlConvert.ToDateTime(s, XmlDateTimeSerializationMode.RoundtripKind), false);
-            if (like is Enum) return Enum.Parse(like.GetType(), s);
-            if (like is string) return s;
-            return Convert.ChangeType(s, like.GetType(), CultureInfo.InvariantCulture);
         }
 
         static DateTime Utc(DateTime d, bool dateOnly)
