@@ -146,7 +146,8 @@ namespace ElroVia
                 iNbToAddresses = arsTo.Length;
                 for (iToCount = 0; iToCount < iNbToAddresses; iToCount++)
                 {
-                    message.To.Add(arsTo[iToCount].Trim());
+                    if (!String.IsNullOrWhiteSpace(arsTo[iToCount]))
+                        message.To.Add(arsTo[iToCount].Trim());
                 }
 
                 message.From = new System.Net.Mail.MailAddress(sFrom);
@@ -188,6 +189,11 @@ namespace ElroVia
                         if (sFailureReason.Length > 0)
                             sFailureReason += "\r\n";
                         sFailureReason += e.ToString();
+                    }
+                    finally
+                    {
+                        if (client != null)
+                            client.Dispose();
                     }
                 }
             }

@@ -26,7 +26,7 @@ namespace ElroVia
             string sFile = null;
             string sPassword = null;
             string sLogFile = null;
-            int exitCode = 0;
+            int exitCode = 1;
             ElroVia.EmailMode mode = ElroVia.EmailMode.MailKit;
 
             if (args != null)
@@ -56,7 +56,7 @@ namespace ElroVia
                 }
 
                 if (sFile != null)
-                    ParseEmailFile(sFile, out sHost, out iPort, out sPassword, out sTo, out sFrom, out sSubject, out sBody, out sLogFile, out mode);
+                    bSuccess = ParseEmailFile(sFile, out sHost, out iPort, out sPassword, out sTo, out sFrom, out sSubject, out sBody, out sLogFile, out mode);
             }
 
             if (!String.IsNullOrWhiteSpace(sLogFile))
@@ -66,7 +66,7 @@ namespace ElroVia
                 Log.d(TAG, "Enabling logging in SellazaMail");
             }
 
-            if (args == null || sHost == null || sFrom == null || sTo == null || sSubject == null || sBody == null)
+            if (!bSuccess || args == null || sHost == null || sFrom == null || sTo == null || sSubject == null || sBody == null)
             {
                 Console.WriteLine("Usage:");
                 Console.WriteLine("------");
@@ -104,14 +104,14 @@ namespace ElroVia
                 {
                     Console.WriteLine("Email successfully");
                     Log.d(TAG, "Email successfully sent");
-                    exitCode = 1;
+                    exitCode = 0;
                 }
                 else
                 {
                     Console.WriteLine("Email failed to send");
                     Console.WriteLine(sFailureReason);
                     Log.d(TAG, "Email failed to send:\r\n" + sFailureReason);
-                    exitCode = 0;
+                    exitCode = 1;
                 }
             }
 
@@ -151,7 +151,7 @@ namespace ElroVia
                     sData = sr.ReadToEnd();
                     fs.Close();
                     xmlDocument.LoadXml(sData);
-                    emailNode = xmlDocument.FirstChild;
+                    emailNode = xmlDocument.DocumentElement;
                     if (emailNode.Name.Equals("Email", StringComparison.CurrentCultureIgnoreCase))
                     {
                         iNbNodes = emailNode.ChildNodes.Count;

@@ -45,7 +45,7 @@ namespace ElroVia.Tests
         [InlineData("-m=1")]
         public void SendsOneMessageToBothRecipients(string mode)
         {
-            Assert.Equal(1, Run(Send(SmtpFixture.Port, mode)));
+            Assert.Equal(0, Run(Send(SmtpFixture.Port, mode)));
 
             Assert.Contains("Email successfully", output);
             string message = Assert.Single(smtp.Messages(SmtpFixture.Port));
@@ -61,12 +61,12 @@ namespace ElroVia.Tests
                 .GetMethod("SellazaEncrypt", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { SmtpFixture.Password, false });
             string file = Path.Combine(smtp.Dir, "email.xml"), log = Path.Combine(smtp.Dir, "file.log");
-            File.WriteAllText(file, "<email><to>a@x.test</to><to>b@y.test</to><from>" + SmtpFixture.User + "</from>"
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<email><to>a@x.test</to><to>b@y.test</to><from>" + SmtpFixture.User + "</from>"
                 + "<subject>From file</subject><host>127.0.0.1</host><port>" + SmtpFixture.AuthPort + "</port>"
                 + "<password>" + hex + "</password><mode>1</mode><logfile>" + log + "</logfile>"
                 + "<body>Line one\nLine two</body></email>");
 
-            Assert.Equal(1, Run("-file=" + file));
+            Assert.Equal(0, Run("-file=" + file));
 
             string message = Assert.Single(smtp.Messages(SmtpFixture.AuthPort));
             Assert.Contains("X-Rcpt-To: a@x.test b@y.test", message);
@@ -79,7 +79,7 @@ namespace ElroVia.Tests
         [Fact]
         public void MissingArgumentPrintsUsageAndSendsNothing()
         {
-            Assert.Equal(0, Run("-h=127.0.0.1", "-i=" + SmtpFixture.Port, "-f=from@x.test", "-t=a@x.test", "-b=Body"));
+            Assert.Equal(1, Run("-h=127.0.0.1", "-i=" + SmtpFixture.Port, "-f=from@x.test", "-t=a@x.test", "-b=Body"));
 
             Assert.StartsWith("Usage:", output);
             Assert.Contains("-file=<filename>", output);
@@ -91,7 +91,7 @@ namespace ElroVia.Tests
         [InlineData(SmtpFixture.AuthPort, "-p=wrong")] // the server refuses the password
         public void FailurePrintsReason(int port, string arg)
         {
-            Assert.Equal(0, Run(Send(port, arg)));
+            Assert.Equal(1, Run(Send(port, arg)));
 
             Assert.Contains("Email failed to send", output);
             Assert.Contains("Exception", output);
