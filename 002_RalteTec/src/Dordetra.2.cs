@@ -363,9 +363,9 @@ namespace RalteTec
             }
             catch (Exception ex)
             {
-                // Exceptions are logged, not rethrown; success is whatever it held when the throw
-                // happened, so a failure after line 24 can still return true.
+                // Exceptions are logged, not rethrown, and return false.
                 LogException(ex, "SetDoubleField exception: ", fieldId);
+                success = false;
             }
 
             return success;

@@ -151,7 +151,8 @@ namespace RalteTec
         /// <summary>
         /// Compares through GetExtendedUserProperty, which never returns null. A null newValue
         /// becomes "", so a null or empty value against a missing property gives no change and
-        /// returns null. A null existingItem also returns null.
+        /// returns null, and against a present one gives a delete change. A null existingItem
+        /// also returns null.
         /// </summary>
         protected ItemChangeDescriptionType UpdateExtendedUserProperty(ItemType existingItem, int propertyId, string newValue)
         {
@@ -162,7 +163,13 @@ namespace RalteTec
                 string existingS = GetExtendedUserProperty(existingItem, propertyId);
 
                 if (newValue == null) newValue = "";
-                if ((existingS == null) || (existingS.Equals(newValue) == false))
+                if (newValue.Length == 0)
+                {
+                    // AddExtendedUserProperty skips an empty value, so a set change would carry no
+                    // property; the property is deleted instead.
+                    if (existingS.Length > 0) newItemChange = DeleteExtendedUserProperty(propertyId);
+                }
+                else if ((existingS == null) || (existingS.Equals(newValue) == false))
                 {
                     newItemChange = new SetItemFieldType();
                     (newItemChange as SetItemFieldType).Item1 = new ContactItemType(); // must match the type of sourceList
@@ -430,8 +437,7 @@ namespace RalteTec
 
                     // Remind Minutes 17
                     case 17:
-                        // Convert.ToInt16 throws OverflowException for values above 32767 minutes.
-                        retI = System.Convert.ToInt16(workingItem.ReminderMinutesBeforeStart);
+                        retI = System.Convert.ToInt32(workingItem.ReminderMinutesBeforeStart);
                         break;
 
                     // Recurrence 51 - 56

@@ -31,8 +31,7 @@ namespace RalteTec
 
             try
             {
-                // bDone is set before the switch and is not reset in the catch. An exception in
-                // any known field still returns true; only an unknown fieldId returns false.
+                // bDone is set before the switch; an unknown fieldId or an exception returns false.
                 bDone = true;
 
                 switch (fieldId)
@@ -551,8 +550,7 @@ namespace RalteTec
                         }
                         break;
 
-                    // An unknown field returns false and is logged. This is the only path that
-                    // reports failure.
+                    // An unknown field returns false and is logged.
                     default:
                         bDone = false;
                         if (mSellazaLogClass != null)
@@ -567,6 +565,7 @@ namespace RalteTec
                 // The exception is logged with the field id and swallowed, so callers see only the
                 // return value.
                 LogException(e, "SetIntField exception: ", fieldId);
+                bDone = false;
             }
             return bDone;
         }
@@ -657,7 +656,7 @@ namespace RalteTec
                                 bResult = false;
                             }
                         }
-                        else
+                        else if (checkItem.GetType() == typeof(TaskType))
                         {
                             if (((TaskType)checkItem).Recurrence != null)
                             {
@@ -806,6 +805,7 @@ namespace RalteTec
             catch (Exception e)
             {
                 LogException(e, "SetBoolField exception: ", fieldId);
+                bDone = false;
             }
             return bDone;
         }

@@ -210,52 +210,61 @@ namespace RalteTec
 			// Only calendar syncs (type 68) add modified occurrences of recurring meetings.
 			if (68 == iType)
 			{
-				// Adding Exception Logic
-                if (null != mItemsList && newItems > 0)
+				try
 				{
-					global::Dordetra.ExchangeWebServices.CalendarItemType caltype;
-					// The loop bound is the count before exceptions are appended, so added
-					// exception items are not themselves checked as masters.
-					for (int c =0; c < newItems; c++)
+					// Adding Exception Logic
+	                if (null != mItemsList && newItems > 0)
 					{
-						// Search for recurring items
-						caltype = mItemsList[c] as global::Dordetra.ExchangeWebServices.CalendarItemType;
-						if (caltype.CalendarItemType1Specified && (global::Dordetra.ExchangeWebServices.CalendarItemTypeType.RecurringMaster == caltype.CalendarItemType1))
+						global::Dordetra.ExchangeWebServices.CalendarItemType caltype;
+						// The loop bound is the count before exceptions are appended, so added
+						// exception items are not themselves checked as masters.
+						for (int c =0; c < newItems; c++)
 						{
-							if(mVerboseLogging && mSellazaLogClass != null)
+							// Search for recurring items
+							caltype = mItemsList[c] as global::Dordetra.ExchangeWebServices.CalendarItemType;
+							if (caltype.CalendarItemType1Specified && (global::Dordetra.ExchangeWebServices.CalendarItemTypeType.RecurringMaster == caltype.CalendarItemType1))
 							{
-								mSellazaLogClass.SellazaLog(3, "Init - Recurring Master Id:" + caltype.ItemId.Id + "\n" + "Change Key:" + caltype.ItemId.ChangeKey);
-							}
-							// The list entries do not carry ModifiedOccurrences, so each master is
-							// fetched again in full.
-							global::Dordetra.ExchangeWebServices.CalendarItemType eventExtended = this.GetExtendedRecord(caltype.ItemId, global::Dordetra.ExchangeWebServices.DefaultShapeNamesType.AllProperties) as global::Dordetra.ExchangeWebServices.CalendarItemType;
-							if(eventExtended.ModifiedOccurrences != null)
-							{
-								// add the exceptions, too...
-								global::Dordetra.ExchangeWebServices.OccurrenceInfoType oc = null;
-								int cnt = eventExtended.ModifiedOccurrences.Length;
-								for(int o = 0; o < cnt ; o++)
+								if(mVerboseLogging && mSellazaLogClass != null)
 								{
-									oc = eventExtended.ModifiedOccurrences[o];
-									// Get the Exception Items 
-									global::Dordetra.ExchangeWebServices.ItemType exc = this.GetExtendedRecord(oc.ItemId, global::Dordetra.ExchangeWebServices.DefaultShapeNamesType.IdOnly);
-									// Add to Current List mItemsList
-									this.mItemsList.Add(exc);
-									if(mVerboseLogging && mSellazaLogClass != null)
+									mSellazaLogClass.SellazaLog(3, "Init - Recurring Master Id:" + caltype.ItemId.Id + "\n" + "Change Key:" + caltype.ItemId.ChangeKey);
+								}
+								// The list entries do not carry ModifiedOccurrences, so each master is
+								// fetched again in full.
+								global::Dordetra.ExchangeWebServices.CalendarItemType eventExtended = this.GetExtendedRecord(caltype.ItemId, global::Dordetra.ExchangeWebServices.DefaultShapeNamesType.AllProperties) as global::Dordetra.ExchangeWebServices.CalendarItemType;
+								if(eventExtended.ModifiedOccurrences != null)
+								{
+									// add the exceptions, too...
+									global::Dordetra.ExchangeWebServices.OccurrenceInfoType oc = null;
+									int cnt = eventExtended.ModifiedOccurrences.Length;
+									for(int o = 0; o < cnt ; o++)
 									{
-										mSellazaLogClass.SellazaLog(3, " \\->" + "Init - Excpetion Id:" + exc.ItemId.Id + "\n    " + "Change Key:" + exc.ItemId.ChangeKey);
+										oc = eventExtended.ModifiedOccurrences[o];
+										// Get the Exception Items 
+										global::Dordetra.ExchangeWebServices.ItemType exc = this.GetExtendedRecord(oc.ItemId, global::Dordetra.ExchangeWebServices.DefaultShapeNamesType.IdOnly);
+										// Add to Current List mItemsList
+										this.mItemsList.Add(exc);
+										if(mVerboseLogging && mSellazaLogClass != null)
+										{
+											mSellazaLogClass.SellazaLog(3, " \\->" + "Init - Excpetion Id:" + exc.ItemId.Id + "\n    " + "Change Key:" + exc.ItemId.ChangeKey);
+										}
 									}
 								}
 							}
 						}
+						// The returned count includes the appended exceptions, so callers may index up
+						// to this number.
+						newItems = this.mItemsList.Count;
+						if (mSellazaLogClass != null)
+						{
+							mSellazaLogClass.SellazaLog(3, "InitConduit after adding Exceptions cnt=" + newItems.ToString());
+						}
 					}
-					// The returned count includes the appended exceptions, so callers may index up
-					// to this number.
-					newItems = this.mItemsList.Count;
-					if (mSellazaLogClass != null)
-					{
-						mSellazaLogClass.SellazaLog(3, "InitConduit after adding Exceptions cnt=" + newItems.ToString());
-					}
+				}
+				catch ( Exception e )
+				{
+					// A master or exception that cannot be fetched ends the call like any other exception.
+					this.LogException ( e, "InitConduit exception: ", 0);
+					newItems = -2;
 				}
 			}
 			return newItems;

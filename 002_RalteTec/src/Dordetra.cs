@@ -103,6 +103,7 @@ namespace RalteTec {
                             mVerboseLogging = true;
                         }
                     }
+                    key.Close();
                 }
             } catch (Exception ex) {
                 LogException(ex, "Error reading verbose logging registry value. ", 0);
@@ -144,6 +145,7 @@ namespace RalteTec {
                             if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Ignoring invalid certificate errors");
                         }
                     }
+                    key.Close();
                 }
             } catch (Exception ex) {
                 LogException(ex, "Error checking registry for settings", 0);
@@ -180,6 +182,8 @@ namespace RalteTec {
                         mExchangeServiceBinding.ExchangeImpersonation.ConnectingSID.ItemElementName = ItemChoiceType.PrimarySmtpAddress;
 
                         mExchangeServiceBinding.ExchangeImpersonation.ConnectingSID.Item = primarySmtpAddress;
+                    } else {
+                        mExchangeServiceBinding.ExchangeImpersonation = null;
                     }
 
                     // This GetFolder call is the first real request to the server, so it is what

@@ -141,8 +141,8 @@ namespace RalteTec
 			if (mNotifications_ModifiedItemsList[conduitIndex].IndexOf(itemId.Id) == -1)
 			{
 				// The caller must make sure this conduit's modified list exists, since there is no
-				// null check here. A pull guarantees this by returning early when the list is
-				// null.
+				// null check here. A pull guarantees this: only the create/modify subscription
+				// delivers these events, and its events are read only when the list exists.
 				mNotifications_ModifiedItemsList[conduitIndex].Add(itemId.Id);
 				if (mSellazaLogClass != null)
 				{
@@ -436,7 +436,8 @@ namespace RalteTec
  
 								GetEventsResponseMessageType getEventsResponseMessage = GetEventsResponse.ResponseMessages.Items[0] as GetEventsResponseMessageType;
 
-								if (mNotifications_ModifiedItemsList[conduitIndex] != null)
+								// Each subscription's events go to its own list, so that list must exist.
+								if (((notificationType == kAddUpdate_NotificationType) ? mNotifications_ModifiedItemsList[conduitIndex] : mNotifications_DeletedItemsList[conduitIndex]) != null)
 								{
 									for (int i = 0; i < getEventsResponseMessage.Notification.ItemsElementName.Length; i++)
 									{

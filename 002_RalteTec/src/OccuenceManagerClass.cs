@@ -69,7 +69,7 @@ namespace RalteTec
 				{
 					// only retrieve a block of item Ids if we didn't already retrieve these items
 					// (we may need to reload the array if we aren't finding the right occurrence)
-					if (((0 == mOccenceItemIds_StartIndex) || (currOccurrenceIndex >= (mOccenceItemIds_StartIndex + kRequestOccursCnt))) || reloadArray)
+					if (((0 == mOccenceItemIds_StartIndex) || (currOccurrenceIndex < mOccenceItemIds_StartIndex) || (currOccurrenceIndex >= (mOccenceItemIds_StartIndex + kRequestOccursCnt))) || reloadArray)
 					{
 						// Build a block of Ids into the masterCalendarItemId structure
 						this.BuildIdRequestArray(masterCalendarItemId, currOccurrenceIndex);

@@ -118,6 +118,15 @@ public class FindDeleteTests : IClassFixture<ExchangeFixture>
         // A deleted occurrence is passed over; a day without one is not found.
         Assert.Equal(4, d.FindExceptionIndex(master, new DateTime(2031, 5, 8).ToOADate()));
         Assert.True(d.FindExceptionIndex(master, new DateTime(2031, 5, 9).ToOADate()) < 0);
+
+        // Weekly on Mondays: a Wednesday between occurrences is not found, and the Monday after it still is.
+        DateTime monday = new DateTime(2031, 9, 1, 9, 0, 0);
+        string weekly = Add(d, 68, 3, "Weekly " + mTag, 10, monday.ToOADate(), 12, monday.AddHours(1).ToOADate(),
+            51, 1, 52, 1, 53, 0x02, 60, 1, 63, 8, 61, monday.ToOADate());
+        Assert.True(d.LoadUpdateRecord(68, weekly));
+        Assert.Equal(0, d.DeleteExceptionsFromStr_UseExistingItem("2031-09-01\t2031-10-01\t2031-10-13"));
+        Assert.True(d.LoadUpdateRecord(68, weekly));
+        Assert.Equal("2031-09-01 00:00:00\t2031-10-13 00:00:00\t", d.GetStringField(65, RalteTec.Dordetra.kCurrentItem_SourceList));
         d.Disconnect();
     }
 }

@@ -131,10 +131,12 @@ public class NotificationTests : IClassFixture<ExchangeFixture>
         }
         other.Disconnect();
 
-        // Connected again, to bob's mailbox, the notifications know bob's Deleted Items folder.
+        // Connected again, to bob's mailbox, the notifications know bob's Deleted Items folder;
+        // the delete/move subscription works without the create/modify one.
         Assert.True(mine.Connect(mFixture.Url, "bob", "secret2", "", ""));
         string moved = AddContact(mine, "MovedAfterReconnect");
-        RalteTec.NotificationsClass again = StartBoth(mine);
+        Assert.Equal(0, mine.Notifications.Notifications_Start(65, 1));
+        RalteTec.NotificationsClass again = mine.Notifications;
         RalteTec.Dordetra bob = mFixture.Connect("bob@example.test");
         MoveToDeletedItems(bob, moved);
         Assert.Equal(1, again.Notifications_Pull(65, 1));

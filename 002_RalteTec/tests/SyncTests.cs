@@ -63,6 +63,8 @@ namespace RalteTec.Tests
             RalteTec.Dordetra bob = new RalteTec.Dordetra();
             Assert.True(bob.Connect(mFx.Url, "bob", "secret2", "", ""));
             Assert.True(Seek(bob, 65, bobs));
+            Assert.True(asBob.Connect(mFx.Url, "alice", "secret", "", ""));   // again, without a mailbox: alice's own
+            Assert.False(Seek(asBob, 65, bobs));
         }
 
         [Fact]
@@ -100,6 +102,8 @@ namespace RalteTec.Tests
             foreach (string[] f in fields) Assert.True(d.SetStringField(int.Parse(f[0]), f[1]), f[0]);
             Assert.True(d.SetBoolField(289, true));
             Assert.True(d.SetDoubleField(281, new DateTime(1980, 2, 3).ToOADate()));
+            Assert.False(d.SetIntField(100, 40));    // a task's field on a contact
+            Assert.False(d.SetBoolField(19, true));  // an event's field on a contact
             string id = d.CommitUpdateRecord();
             Assert.NotEqual("", id);
 
@@ -109,6 +113,15 @@ namespace RalteTec.Tests
             Assert.True(d.GetBoolField(289, 0));
             Assert.Equal(new DateTime(1980, 2, 3), DateTime.FromOADate(d.GetDoubleField(281, 0)));
             Assert.True(d.GetDoubleField(6, 0) > 0);
+            Assert.False(d.GetBoolField(50, 0));     // a contact never recurs
+
+            // Emptying a user field removes it.
+            Assert.True(d.LoadUpdateRecord(65, id));
+            Assert.True(d.SetStringField(360, ""));
+            Assert.Equal(id, d.CommitUpdateRecord());
+            Assert.True(Seek(d, 65, id));
+            Assert.Equal("", d.GetStringField(360, 0));
+            Assert.Equal("user four", d.GetStringField(363, 0));
         }
 
         [Fact]
