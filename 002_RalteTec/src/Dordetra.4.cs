@@ -455,7 +455,7 @@ namespace RalteTec
                                 workingPatternBaseType =  (workingItem as CalendarItemType).Recurrence.Item;
                             }
                         }
-                        else
+                        else if (workingItem.GetType() == typeof(TaskType))
                         {
                             if ((workingItem as TaskType).Recurrence != null)
                             {
