@@ -803,18 +803,18 @@ namespace RalteTec
             {	
 				global::Dordetra.ExchangeWebServices.CalendarItemType occurrenceResult;
 				
-				OccuenceManagerClass OM = new OccuenceManagerClass();
+				OccurrenceManagerClass OM = new OccurrenceManagerClass();
 				
-				global::Dordetra.ExchangeWebServices.ItemIdType OccuringIt = new global::Dordetra.ExchangeWebServices.ItemIdType();
+				global::Dordetra.ExchangeWebServices.ItemIdType masterItemId = new global::Dordetra.ExchangeWebServices.ItemIdType();
 	            // Passing 1 stops the search at the first matching occurrence.
 	            int ExceptionCnt = 1;	// should only be 1 - Use 1 to stop checking after the first find - Actualy never more than 1		            
 	           
 	            // FindItem
 	            DateTime dtTargetDate = System.DateTime.FromOADate(targetDate);
-				OccuringIt.Id = masterIdStr;
+				masterItemId.Id = masterIdStr;
                 //remove the hours, minutes and seconds
 	            dtTargetDate = dtTargetDate.Date;
-                retVal = OM.FindMatchingOccuenceDate(this, OccuringIt, dtTargetDate, ExceptionCnt, true, true, out occurrenceResult);
+                retVal = OM.FindMatchingOccurrenceDate(this, masterItemId, dtTargetDate, ExceptionCnt, true, true, out occurrenceResult);
                 // A positive result means an occurrence was found and occurrenceResult holds it.
                 if(retVal > 0)
 				{	

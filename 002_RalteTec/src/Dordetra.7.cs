@@ -399,7 +399,7 @@ namespace RalteTec
 		protected int DeleteExceptionsFromStr(CalendarItemType masterCalendarItem, string tabSeparatedDateStr)
 		{
 			int cnt = 0;
-			OccuenceManagerClass occuenceManagerClass = new OccuenceManagerClass();
+			OccurrenceManagerClass occurrenceManagerClass = new OccurrenceManagerClass();
 			OccurrenceItemIdType occurrenceItemId;
 			DateTime newDateTime, existingOccursDate;
 			bool alreadyExceptionedOrModified;
@@ -491,7 +491,7 @@ namespace RalteTec
 						newDateTime = (DateTime) arrayList[i];
 						// Don't walk the beginning of the events list over and over for each date, start where
 						// we left off.
-						exceptionsCnt = occuenceManagerClass.FindMatchingOccuenceDateIndex(this, masterCalendarItem.ItemId, newDateTime, minIndex, true, noSeekBack);
+						exceptionsCnt = occurrenceManagerClass.FindMatchingOccurrenceDateIndex(this, masterCalendarItem.ItemId, newDateTime, minIndex, true, noSeekBack);
 						noSeekBack = false;	// The first date should be the earliest, so we don't need to go backwards once set to false.
 						if (exceptionsCnt > 0)
 						{

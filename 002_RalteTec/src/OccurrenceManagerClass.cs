@@ -6,7 +6,7 @@ namespace RalteTec
 	/// Searches the occurrences of a recurring master in blocks of kRequestOccursCnt GetItem calls.
 	/// The last block is cached between calls on the same instance.
 	/// </summary>
-	class OccuenceManagerClass
+	class OccurrenceManagerClass
 	{
 		/// <summary>
 		/// This is the number of occurrences requested per GetItem call. mOccurrenceItemIds is
@@ -20,10 +20,10 @@ namespace RalteTec
 		private GetItemResponseType mLastResponse;
 
 		// used to determine when to match occurrences and retrieve another block of items IDs
-		private int mOccenceItemIds_StartIndex;
+		private int mOccurrenceItemIds_StartIndex;
 
 		// ========== ========== ==========
-		public OccuenceManagerClass()
+		public OccurrenceManagerClass()
 		{
 			var unindexedFieldTuple = new PathToUnindexedFieldType {FieldURI = UnindexedFieldURIType.calendarStart};
 
@@ -33,24 +33,24 @@ namespace RalteTec
 		}
 
 		// ========== ========== ==========
-		public int FindMatchingOccuenceDateIndex(Dordetra dordetraClass, ItemIdType masterCalendarItemId, System.DateTime searchDate_LocalTime, int startOccurIndex, bool ignoreTime, bool reloadArray)
+		public int FindMatchingOccurrenceDateIndex(Dordetra dordetraClass, ItemIdType masterCalendarItemId, System.DateTime searchDate_LocalTime, int startOccurIndex, bool ignoreTime, bool reloadArray)
 		{
 			CalendarItemType returnCalItem;
 			// Same search, with the matching calendar item discarded.
-			return FindMatchingOccuenceDate(dordetraClass, masterCalendarItemId, searchDate_LocalTime, startOccurIndex, ignoreTime, reloadArray, out returnCalItem);
+			return FindMatchingOccurrenceDate(dordetraClass, masterCalendarItemId, searchDate_LocalTime, startOccurIndex, ignoreTime, reloadArray, out returnCalItem);
 		}
 
 		// ========== ========== ==========
-		// FindMatchingOccuenceDate - Use GetItem to get current date & time of current occurrence
+		// FindMatchingOccurrenceDate - Use GetItem to get current date & time of current occurrence
 		//
-		public int FindMatchingOccuenceDate(Dordetra dordetraClass, ItemIdType masterCalendarItemId, System.DateTime searchDate_LocalTime, int startOccurIndex, bool ignoreTime, bool inReloadArray, out CalendarItemType returnCalendarItem)
+		public int FindMatchingOccurrenceDate(Dordetra dordetraClass, ItemIdType masterCalendarItemId, System.DateTime searchDate_LocalTime, int startOccurIndex, bool ignoreTime, bool inReloadArray, out CalendarItemType returnCalendarItem)
 		{
 			// Returns the matching occurrence index. It returns -1 when the block ran out, or the
 			// last occurrence checked was deleted. It returns -2 once an occurrence starts after
 			// the search date, -5 on an exception, and -1 if a read error stopped the search.
 			int i;
 			int occurrence_index = -1;
-			bool itemReadError = true;
+			bool itemReadOk = true;
 			bool doWeNeedToReload = true;
 			int currOccurrenceIndex = startOccurIndex;
 			// This is a local copy, so a forced reload happens at most once per call.
@@ -69,7 +69,7 @@ namespace RalteTec
 				{
 					// only retrieve a block of item Ids if we didn't already retrieve these items
 					// (we may need to reload the array if we aren't finding the right occurrence)
-					if (((0 == mOccenceItemIds_StartIndex) || (currOccurrenceIndex < mOccenceItemIds_StartIndex) || (currOccurrenceIndex >= (mOccenceItemIds_StartIndex + kRequestOccursCnt))) || reloadArray)
+					if (((0 == mOccurrenceItemIds_StartIndex) || (currOccurrenceIndex < mOccurrenceItemIds_StartIndex) || (currOccurrenceIndex >= (mOccurrenceItemIds_StartIndex + kRequestOccursCnt))) || reloadArray)
 					{
 						// Build a block of Ids into the masterCalendarItemId structure
 						this.BuildIdRequestArray(masterCalendarItemId, currOccurrenceIndex);
@@ -95,7 +95,7 @@ namespace RalteTec
 					{
 						// The scan begins at the caller's offset inside the block. For example,
 						// with the block at 5 and the index at 7, it starts at slot 2.
-						for (i = (currOccurrenceIndex - mOccenceItemIds_StartIndex); i < kRequestOccursCnt; i++)
+						for (i = (currOccurrenceIndex - mOccurrenceItemIds_StartIndex); i < kRequestOccursCnt; i++)
 						{
 							ResponseMessageType responseMessageType = mLastResponse.ResponseMessages.Items[i];
 
@@ -112,9 +112,8 @@ namespace RalteTec
 							{
 								if (responseMessageType.ResponseCode != ResponseCodeType.NoError)
 								{
-									// This flag means "no error" when true. Setting it false stops
-									// both the scan and the reload loop.
-									itemReadError = false;
+									// Setting it false stops both the scan and the reload loop.
+									itemReadOk = false;
 									SellazaLogClass.SetLastError(responseMessageType.MessageText, responseMessageType.MessageText);
 									break;
 								}
@@ -130,7 +129,7 @@ namespace RalteTec
 									if (testStart == searchDate_UTC)
 									{
 										// occurrence found, break out.
-										occurrence_index = mOccenceItemIds_StartIndex + i;
+										occurrence_index = mOccurrenceItemIds_StartIndex + i;
 										returnCalendarItem = testAppointment;
 										break;
 									}
@@ -155,10 +154,10 @@ namespace RalteTec
 						// increment the occurrence counter
 						// NOTE: only effective if we didn't find the occurrence.
 						//       or rollover processing increments this for us.
-						if (((-1 == occurrence_index) && (itemReadError)))
+						if (((-1 == occurrence_index) && (itemReadOk)))
 						{
 							// "next 4"
-							currOccurrenceIndex = mOccenceItemIds_StartIndex + kRequestOccursCnt;
+							currOccurrenceIndex = mOccurrenceItemIds_StartIndex + kRequestOccursCnt;
 						}
 						else
 						{
@@ -187,12 +186,12 @@ namespace RalteTec
 		protected void BuildIdRequestArray(ItemIdType masterCalendarItemId, int startOccurIndex)
 		{
 			// This overwrites the shared id array and records its starting index.
-			// FindMatchingOccuenceDate relies on that index for its cache test.
+			// FindMatchingOccurrenceDate relies on that index for its cache test.
 			int i;
 			int currentOccurrenceItemIndex = startOccurIndex;
 
 			// assign the "starting occurrence" array index into the current array (so we can test later)
-			mOccenceItemIds_StartIndex = startOccurIndex;
+			mOccurrenceItemIds_StartIndex = startOccurIndex;
 
 			for (i = 0; i < kRequestOccursCnt; i++)
 			{
