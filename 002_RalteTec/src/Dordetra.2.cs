@@ -226,7 +226,7 @@ namespace RalteTec
                                 if (typeof(global::Dordetra.ExchangeWebServices.CalendarItemType) == mAddItem.GetType())
                                 {
                                     if (null != mSellazaLogClass)
-                                        mSellazaLogClass.SellazaLog(1, "Error: Use kAlarmReminderMinutesId for setting Event Alarm time");
+                                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Error: Use kAlarmReminderMinutesId for setting Event Alarm time");
                                 }
                                 else
                                 {
@@ -239,7 +239,7 @@ namespace RalteTec
                                 if (typeof(global::Dordetra.ExchangeWebServices.CalendarItemType) == mExistingItem.GetType())
                                 {
                                     if (null != mSellazaLogClass)
-                                        mSellazaLogClass.SellazaLog(1, "Error: Use kAlarmReminderMinutesId for updating Event Alarm time");
+                                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Error: Use kAlarmReminderMinutesId for updating Event Alarm time");
                                 }
                                 else
                                 {
@@ -357,7 +357,7 @@ namespace RalteTec
                         // Unknown ids are the only path that reports false without an exception.
                         success = false;
                         if (null != mSellazaLogClass)
-                            mSellazaLogClass.SellazaLog(1, "Unknown SetDoubleField fieldId: " + fieldId);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Unknown SetDoubleField fieldId: " + fieldId);
                         break;
                 }
             }
@@ -604,7 +604,7 @@ namespace RalteTec
                         else
                         {
                             if (null != mSellazaLogClass)
-                                mSellazaLogClass.SellazaLog(1, "Bad Phone Exchange mapping for fieldId: " + fieldId);
+                                mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Bad Phone Exchange mapping for fieldId: " + fieldId);
                         }
                         break;
 
@@ -689,7 +689,7 @@ namespace RalteTec
 
                     default:
                         if (null != mSellazaLogClass)
-                            mSellazaLogClass.SellazaLog(1, "Unknown String fieldId: " + fieldId);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Unknown String fieldId: " + fieldId);
                         break;
                 }
             }

@@ -1538,7 +1538,7 @@ namespace RalteTec
                         {
                             if(mSellazaLogClass != null)
                             {
-                                mSellazaLogClass.SellazaLog(1,"Bad Phone Exchange mapping for set fieldId: " + DordetraCodes.GetCodeStr(fieldId));
+                                mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR,"Bad Phone Exchange mapping for set fieldId: " + DordetraCodes.GetCodeStr(fieldId));
                             }
                         }
                         break;
@@ -1678,7 +1678,7 @@ namespace RalteTec
                         // Unknown codes are the only non-exception path that returns false.
                         errorFlag = false;
                         if (mSellazaLogClass != null)
-                            mSellazaLogClass.SellazaLog(1,"Unknown SetStringField fieldId: " + fieldId);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR,"Unknown SetStringField fieldId: " + fieldId);
                         break;
                 }
                 // At most one change is queued here. Branches that queue several changes push them

@@ -646,7 +646,7 @@ namespace RalteTec
                         // Unknown codes are only logged at level 1, and the result stays 0.
                         if (mSellazaLogClass != null)
                         {
-                            mSellazaLogClass.SellazaLog(1, "Unknown Int fieldId: " + fieldId);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Unknown Int fieldId: " + fieldId);
                         }
                         break;
                 }
@@ -721,7 +721,7 @@ namespace RalteTec
                         retI = DayOfWeekIndexType.Last;
                         if (mSellazaLogClass != null)
                         {
-                            mSellazaLogClass.SellazaLog(1, "SellazaIndex_To_DayOfWeekIndex - Instance out of range [1..4, 5=last]: " + sellazaWeekIndex.ToString());
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "SellazaIndex_To_DayOfWeekIndex - Instance out of range [1..4, 5=last]: " + sellazaWeekIndex.ToString());
                         }
                     }
                     break;
@@ -851,7 +851,7 @@ namespace RalteTec
                         retI = MonthNamesType.December;
                         if (mSellazaLogClass != null)
                         {
-                            mSellazaLogClass.SellazaLog(1, "SellazaIndex_To_MonthNamesType - Month out of range [1..12]: " + sellazaMonthIndex.ToString());
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "SellazaIndex_To_MonthNamesType - Month out of range [1..12]: " + sellazaMonthIndex.ToString());
                         }
                     }
                     break;

@@ -174,7 +174,7 @@ namespace RalteTec
 						{
 							if(mSellazaLogClass != null)
 							{
-								mSellazaLogClass.SellazaLog(1, "InitConduit failed.");
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "InitConduit failed.");
 							}
 						}
 					}
@@ -183,7 +183,7 @@ namespace RalteTec
 				{
                     if (mSellazaLogClass != null)
                     {
-                        mSellazaLogClass.SellazaLog(3, "FindItem skipped (0.0)- no items available for MoveToRecord");
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "FindItem skipped (0.0)- no items available for MoveToRecord");
                     }
 						
 				}
@@ -199,11 +199,11 @@ namespace RalteTec
                 if (mItemsList != null && newItems > 0)
                 {
                     // The sync type code is logged as its character, e.g. 68 prints as 'D'.
-                    mSellazaLogClass.SellazaLog(3, String.Format("+++ Conduit: {0} - Update Count = {1} +++", (Char)(iType), newItems ));
+                    mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, String.Format("+++ Conduit: {0} - Update Count = {1} +++", (Char)(iType), newItems ));
                 }
                 else
                 {
-                    mSellazaLogClass.SellazaLog(3, String.Format("--- Conduit: {0} - Update Count = 0 ---", (Char)(iType)));
+                    mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, String.Format("--- Conduit: {0} - Update Count = 0 ---", (Char)(iType)));
                 }
             }
 
@@ -226,7 +226,7 @@ namespace RalteTec
 							{
 								if(mVerboseLogging && mSellazaLogClass != null)
 								{
-									mSellazaLogClass.SellazaLog(3, "Init - Recurring Master Id:" + caltype.ItemId.Id + "\n" + "Change Key:" + caltype.ItemId.ChangeKey);
+									mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Init - Recurring Master Id:" + caltype.ItemId.Id + "\n" + "Change Key:" + caltype.ItemId.ChangeKey);
 								}
 								// The list entries do not carry ModifiedOccurrences, so each master is
 								// fetched again in full.
@@ -245,7 +245,7 @@ namespace RalteTec
 										this.mItemsList.Add(exc);
 										if(mVerboseLogging && mSellazaLogClass != null)
 										{
-											mSellazaLogClass.SellazaLog(3, " \\->" + "Init - Excpetion Id:" + exc.ItemId.Id + "\n    " + "Change Key:" + exc.ItemId.ChangeKey);
+											mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, " \\->" + "Init - Excpetion Id:" + exc.ItemId.Id + "\n    " + "Change Key:" + exc.ItemId.ChangeKey);
 										}
 									}
 								}
@@ -256,7 +256,7 @@ namespace RalteTec
 						newItems = this.mItemsList.Count;
 						if (mSellazaLogClass != null)
 						{
-							mSellazaLogClass.SellazaLog(3, "InitConduit after adding Exceptions cnt=" + newItems.ToString());
+							mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "InitConduit after adding Exceptions cnt=" + newItems.ToString());
 						}
 					}
 				}
@@ -276,7 +276,7 @@ namespace RalteTec
 			bool retVal = false;
 			switch(sourceList)
 			{
-				case 0:
+				case kMain_SourceList:
 					try
 					{
 						// Clear any cached item
@@ -294,7 +294,7 @@ namespace RalteTec
 						this.LogException( e, "MoveToRecord exception: ", 0); 
 					}
 				break;
-				case 1:
+				case kFind_SourceList:
 					try
 					{
 						// Clear any cached item
@@ -311,7 +311,7 @@ namespace RalteTec
 						
 					}
 				break;
-				case 2:
+				case kCurrentItem_SourceList:
 					// Cannot Move to a planned/existing record
 				break;
 			}
@@ -324,7 +324,7 @@ namespace RalteTec
 			string nthID = "";
 			switch(sourceList)
 			{
-				case 0:
+				case kMain_SourceList:
 					try
 					{
 						if( mItemsList != null && iIndex >= 0 && iIndex < mItemsList.Count)
@@ -339,7 +339,7 @@ namespace RalteTec
 						this.LogException( e, "GetNthId exception: ", 0); 
 					}
 				break;
-				case 1:
+				case kFind_SourceList:
 					try
 					{
 						if( mFind_ItemsList != null && iIndex >= 0 && iIndex < mFind_ItemsList.Count)
@@ -352,7 +352,7 @@ namespace RalteTec
 						this.LogException( e, "GetNthId exception: ", 0); 
 					}
 				break;
-				case 2:
+				case kCurrentItem_SourceList:
 					// ID of an unsaved report has no meaningful retval
 				break;
 			}
@@ -366,7 +366,7 @@ namespace RalteTec
 			global::Dordetra.ExchangeWebServices.ItemType mFoundItem;
 			switch(sourceList)
 			{
-				case 0:
+				case kMain_SourceList:
 					if( mCurItem_Extended == null )
 					{
 						if( mItemsList != null )
@@ -381,7 +381,7 @@ namespace RalteTec
 								mCurItem_Extended = retVal;
 								if(mSellazaLogClass != null)
 								{
-									mSellazaLogClass.SellazaLog(3, "GetCurrentItem item - " + LogItemBasicsStr(retVal));
+									mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "GetCurrentItem item - " + LogItemBasicsStr(retVal));
 								}
 							}
 						}
@@ -391,7 +391,7 @@ namespace RalteTec
 						retVal = mCurItem_Extended;
 					}
 				break;
-				case 1:
+				case kFind_SourceList:
 					if( mFindItem_Extended == null )
 					{
 						if( mFind_ItemsList != null )
@@ -409,7 +409,7 @@ namespace RalteTec
 						retVal = mFindItem_Extended;
 					}
 				break;
-				case 2:
+				case kCurrentItem_SourceList:
 					// Source 2 returns the item prepared by LoadUpdateRecord,
 					// SetItemForUpdate_FromCurrentFindItem or FindExceptionIndex, which may be
 					// null.
@@ -535,7 +535,7 @@ namespace RalteTec
 				}else
 				{	
 					// Cache mFindItem_Extended to obtain the id of the record to update
-					mExistingItem = GetCurrentItem (1);
+					mExistingItem = GetCurrentItem (kFind_SourceList);
 				}
 
 				if( null != mExistingItem )
@@ -736,7 +736,7 @@ namespace RalteTec
                 {
                     if (mSellazaLogClass != null)
                     {
-                        mSellazaLogClass.SellazaLog(3, "FindRecords: No filter, all items of the requested type.");
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "FindRecords: No filter, all items of the requested type.");
                     }
                 }
 				
@@ -764,7 +764,7 @@ namespace RalteTec
                         retVal = 0;
                         if (mSellazaLogClass != null)
                         {
-                            mSellazaLogClass.SellazaLog(3, "FindRecords: No items");
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "FindRecords: No items");
                         }
                     }
                 }
@@ -772,7 +772,7 @@ namespace RalteTec
                 {
                     if (mSellazaLogClass != null)
                     {
-                        mSellazaLogClass.SellazaLog(1, "FindRecords Bad Response: " + findItemResponseMessage.MessageText);
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "FindRecords Bad Response: " + findItemResponseMessage.MessageText);
                     }
                     // The server message is recorded as the last error so the caller can report
                     // why the search failed.
@@ -859,7 +859,7 @@ namespace RalteTec
 						if(null != msgs)
 						{	if(mSellazaLogClass != null)
 							{
-								mSellazaLogClass.SellazaLog(3, "Get the ChangeKey and try again.................");
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Get the ChangeKey and try again.................");
 							}
 							
 							// Only change-key errors are retried; any other failure is returned
@@ -886,9 +886,9 @@ namespace RalteTec
 								{
 									if(mSellazaLogClass != null)
 									{
-										mSellazaLogClass.SellazaLog(3, "^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
-										mSellazaLogClass.SellazaLog(3, "The Record was updated after getting an updated ChangeKey (BES will do this)");
-										mSellazaLogClass.SellazaLog(3, "^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
+										mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
+										mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "The Record was updated after getting an updated ChangeKey (BES will do this)");
+										mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^^");
 									}
 								}
 							}
@@ -951,7 +951,7 @@ namespace RalteTec
 							// Log the Task passed to mAdd_CreateItemType
 							if (mSellazaLogClass != null)
 							{
-								mSellazaLogClass.SellazaLog(3, this.mAdd_CreateItemType.ToString());
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, this.mAdd_CreateItemType.ToString());
 							}
                             break;
 						
@@ -972,7 +972,7 @@ namespace RalteTec
 						mAddItem.ItemId = rit.ItemId; // returns it just like we passed it in...
 						if(mSellazaLogClass != null)
 						{
-							mSellazaLogClass.SellazaLog(3, "Commit_AddRecord Id: " + retVal + "\n" + "ChangeKey: " + rit.ItemId.ChangeKey);
+							mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Commit_AddRecord Id: " + retVal + "\n" + "ChangeKey: " + rit.ItemId.ChangeKey);
 							if (true == mVerboseLogging)
 							{
 								mSellazaLogClass.LogXmlMessage("CommitUpdateRecord Add", mAdd_CreateItemType, null, null);
@@ -983,7 +983,7 @@ namespace RalteTec
 					{
 						if(mSellazaLogClass != null)
 						{
-							mSellazaLogClass.SellazaLog(1, "CommitUpdateRecord Bad Response: " + createItemResponse.ResponseMessages.Items[0].MessageText);
+							mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "CommitUpdateRecord Bad Response: " + createItemResponse.ResponseMessages.Items[0].MessageText);
 							mSellazaLogClass.LogXmlMessage("CommitUpdateRecord Add fail", mAdd_CreateItemType, createItemResponse, null);
 						}
 						else

@@ -155,8 +155,8 @@ namespace RalteTec
 				{
 					// Both notification channels (0 and 1) for this type are stopped before the
 					// mass delete.
-					mNotificationClass.Notifications_End(iType, 0);
-					mNotificationClass.Notifications_End(iType, 1);
+					mNotificationClass.Notifications_End(iType, NotificationsClass.kAddUpdate_NotificationType);
+					mNotificationClass.Notifications_End(iType, NotificationsClass.kMoveDelete_NotificationType);
 				}
 				if (mExchangeServiceBinding != null)
 				{

@@ -110,12 +110,12 @@ namespace RalteTec {
             }
 
             try {
-                if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Checking registry for settings");
+                if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Checking registry for settings");
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BradaVex");
                 if (key != null) {
                     Object oValue = key.GetValue("IgnoreCertError");
                     if (oValue != null) {
-                        if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Value: " + oValue.ToString());
+                        if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Value: " + oValue.ToString());
                         // The value must be stored as a DWORD. Any other type makes the cast
                         // throw, and the catch below only logs it, leaving certificate handling
                         // unchanged.
@@ -142,7 +142,7 @@ namespace RalteTec {
                                                             return (request != null) && (ignoreCertHost != null) &&
                                                                 string.Equals(request.RequestUri.Host, ignoreCertHost, StringComparison.OrdinalIgnoreCase);
                                                         };
-                            if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(3, "Ignoring invalid certificate errors");
+                            if (mSellazaLogClass != null) mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Ignoring invalid certificate errors");
                         }
                     }
                     key.Close();
@@ -153,14 +153,14 @@ namespace RalteTec {
 
             try {
                 if (mSellazaLogClass != null) {
-                    mSellazaLogClass.SellazaLog(3, "__________________________________________________________________________________________________");
-                    mSellazaLogClass.SellazaLog(3, "");
+                    mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "__________________________________________________________________________________________________");
+                    mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "");
                     if ((primarySmtpAddress != null) && (primarySmtpAddress.Length > 0)) {
-                        mSellazaLogClass.SellazaLog(3, "Connect(" + primarySmtpAddress + ") as " + authUserNameStr);
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Connect(" + primarySmtpAddress + ") as " + authUserNameStr);
                     } else {
-                        mSellazaLogClass.SellazaLog(3, "Connect(" + authUserNameStr + ") as self");
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Connect(" + authUserNameStr + ") as self");
                     }
-                    mSellazaLogClass.SellazaLog(3, "Url: " + urlStr + " domain: " + authDomainStr);
+                    mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Url: " + urlStr + " domain: " + authDomainStr);
                 }
 
                 if (mExchangeServiceBinding == null) {
@@ -198,7 +198,7 @@ namespace RalteTec {
                     }
                 } else {
                     if (mSellazaLogClass != null) {
-                        mSellazaLogClass.SellazaLog(1, "Connect ExchangeServiceBinding null");
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "Connect ExchangeServiceBinding null");
                     }
                 }
             } catch (Exception ex) {
@@ -404,8 +404,8 @@ namespace RalteTec {
                     }
                 } else {
                     if (mSellazaLogClass != null) {
-                        mSellazaLogClass.SellazaLog(1, "GetExtendedRecord could not find record id: " + exchangeId);
-                        mSellazaLogClass.SellazaLog(1, firmItemType.MessageText);
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "GetExtendedRecord could not find record id: " + exchangeId);
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, firmItemType.MessageText);
                     }
                 }
             }
@@ -444,8 +444,8 @@ namespace RalteTec {
                         retItemId = firmItemType.Items.Items[0].ItemId;
                     } else {
                         if (mSellazaLogClass != null) {
-                            mSellazaLogClass.SellazaLog(1, "GetRecurringMasterFromOccurrenceId could not find master of id: " + occurrenceId.Id);
-                            mSellazaLogClass.SellazaLog(1, firmItemType.MessageText);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "GetRecurringMasterFromOccurrenceId could not find master of id: " + occurrenceId.Id);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, firmItemType.MessageText);
                         }
                     }
                 }

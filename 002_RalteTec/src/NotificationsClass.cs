@@ -118,14 +118,14 @@ namespace RalteTec
 					mNotifications_DeletedItemsList[conduitIndex].Add(itemId.Id);
 					if (mSellazaLogClass != null)
 					{
-						mSellazaLogClass.SellazaLog(3, "  \\->Add Id: " + itemId.Id);
+						mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "  \\->Add Id: " + itemId.Id);
 					}
 				}
 				else
 				{
 					if (mSellazaLogClass != null)
 					{
-						mSellazaLogClass.SellazaLog(3, "  " + "\\->Already in list; Id: " + itemId.Id);
+						mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "  " + "\\->Already in list; Id: " + itemId.Id);
 					}
 				}
 			}
@@ -146,14 +146,14 @@ namespace RalteTec
 				mNotifications_ModifiedItemsList[conduitIndex].Add(itemId.Id);
 				if (mSellazaLogClass != null)
 				{
-					mSellazaLogClass.SellazaLog(3, "  \\->Add Id: " + itemId.Id);
+					mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "  \\->Add Id: " + itemId.Id);
 				}
 			}
 			else
 			{
 				if (mSellazaLogClass != null)
 				{
-					mSellazaLogClass.SellazaLog(3, "  " + "\\->Already in list; Id: " + itemId.Id);
+					mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "  " + "\\->Already in list; Id: " + itemId.Id);
 				}
 			}
 		}
@@ -179,14 +179,14 @@ namespace RalteTec
 					// will not see it again.
 					mNotifications_DeletedItemsList[arrayIndex].RemoveAt(listCount - 1); // remove after entry is returned.
 					if (mSellazaLogClass != null)
-						mSellazaLogClass.SellazaLog(3, "Delete return Id: " + returnString );
+						mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Delete return Id: " + returnString );
 				}
 			}
 			else
 			{
 				if (mSellazaLogClass != null)
 				{
-					mSellazaLogClass.SellazaLog(3, "Empty deleted item list:" + SellazaConduitIndex.Index_ToString(arrayIndex));
+					mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Empty deleted item list:" + SellazaConduitIndex.Index_ToString(arrayIndex));
 				}
 			}
 			return returnString;
@@ -203,7 +203,7 @@ namespace RalteTec
 			ItemIdType ItemId = new ItemIdType();
 			if (mSellazaLogClass != null)
 			{
-				mSellazaLogClass.SellazaLog(3, "--- --- --- --- ---\nDump Items to update:");
+				mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "--- --- --- --- ---\nDump Items to update:");
 				for (i = 0; i < 4; i++) // for each conduit
 				{
 					if (mNotifications_ModifiedItemsList[i] != null)
@@ -211,7 +211,7 @@ namespace RalteTec
 						listCount = mNotifications_ModifiedItemsList[i].Count;
 						if (listCount > 0)
 						{
-							mSellazaLogClass.SellazaLog(3, listCount + " Items modified for " + SellazaConduitIndex.Index_ToString(i));
+							mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, listCount + " Items modified for " + SellazaConduitIndex.Index_ToString(i));
 							for (j = 0; j < listCount; j++)
 							{
 								ItemId.ChangeKey = null;
@@ -219,14 +219,14 @@ namespace RalteTec
 								// This makes one server round trip per listed id. The lookup can
 								// return null for items whose id changed after a move.
 								ItemType item = mDordetra.GetExtendedRecord(ItemId, DefaultShapeNamesType.Default);
-								mSellazaLogClass.SellazaLog(3,   "Id: " + ItemId.Id);
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO,   "Id: " + ItemId.Id);
 								if (item != null)
 								{
-									mSellazaLogClass.SellazaLog(3,  " Subject: " + item.Subject);
+									mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO,  " Subject: " + item.Subject);
 								}
 								else
 								{
-									mSellazaLogClass.SellazaLog(3,  " Item not found (moves change id)");
+									mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO,  " Item not found (moves change id)");
 								}
 							}
 						}
@@ -236,20 +236,20 @@ namespace RalteTec
 						listCount = mNotifications_DeletedItemsList[i].Count;
 						if (listCount > 0)
 						{
-							mSellazaLogClass.SellazaLog(3, listCount + " Deleted Items for " + SellazaConduitIndex.Index_ToString(i));
+							mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, listCount + " Deleted Items for " + SellazaConduitIndex.Index_ToString(i));
 							for (j = 0; j < listCount; j++)
 							{
 								ItemId.ChangeKey = null;
 								ItemId.Id = mNotifications_DeletedItemsList[i][j];
-								mSellazaLogClass.SellazaLog(3, "Id: " + ItemId.Id);
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Id: " + ItemId.Id);
 								ItemType item = mDordetra.GetExtendedRecord(ItemId, DefaultShapeNamesType.Default);
 								if (item != null)
 								{
-									mSellazaLogClass.SellazaLog(3, " Subject: " + item.Subject);
+									mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, " Subject: " + item.Subject);
 								}
 								else
 								{
-									mSellazaLogClass.SellazaLog(3, " Item not found (moves change id)");
+									mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, " Item not found (moves change id)");
 								}
 							}
 						}
@@ -379,7 +379,7 @@ namespace RalteTec
 							{
 								// "{0}" is concatenated into the text and not formatted, so it
 								// appears literally in the log before the id.
-								mSellazaLogClass.SellazaLog(3, "Subscribed for Pull notifications: {0}" + mSubscribe_ResponseMessage[conduitIndex, notificationType].SubscriptionId);
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Subscribed for Pull notifications: {0}" + mSubscribe_ResponseMessage[conduitIndex, notificationType].SubscriptionId);
 							}
 						}
 						else
@@ -394,7 +394,7 @@ namespace RalteTec
 			{
 				if (mSellazaLogClass != null)
 				{
-					mSellazaLogClass.SellazaLogError(1, "Notifications_Start exception: ", ex, 0);
+					mSellazaLogClass.SellazaLogError(SellazaLogClass.LOG_ERROR, "Notifications_Start exception: ", ex, 0);
 				}
 				result = -1;
 			}
@@ -452,8 +452,8 @@ namespace RalteTec
 										{
 											if (itemsChoiceType != ItemsChoiceType.StatusEvent)
 											{
-												mSellazaLogClass.SellazaLog(3, "Notifications_Pull: " + itemsChoiceType.ToString());
-												mSellazaLogClass.SellazaLog(3, "  \\->Watermark: " + baseNotificationEventType.Watermark);
+												mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Notifications_Pull: " + itemsChoiceType.ToString());
+												mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "  \\->Watermark: " + baseNotificationEventType.Watermark);
 											}
 										}
 
@@ -478,7 +478,7 @@ namespace RalteTec
 											{
 												if (mSellazaLogClass != null)
 												{
-													mSellazaLogClass.SellazaLog(3, " Changed object???: " + baseObjectChangedEventType.Item.GetType().ToString());
+													mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, " Changed object???: " + baseObjectChangedEventType.Item.GetType().ToString());
 												}
 											}
 										}
@@ -494,7 +494,7 @@ namespace RalteTec
 											{
 												if (mSellazaLogClass != null)
 												{
-													mSellazaLogClass.SellazaLog(3, " Modified object???: " + modifiedEventType.Item.GetType().ToString());
+													mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, " Modified object???: " + modifiedEventType.Item.GetType().ToString());
 												}
 											}
 										}
@@ -515,7 +515,7 @@ namespace RalteTec
 												{
 													if (mSellazaLogClass != null)
 													{
-														mSellazaLogClass.SellazaLog(3, "Moved item, but not to deleted Folder.");
+														mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "Moved item, but not to deleted Folder.");
 													}
 												}
 											}
@@ -523,7 +523,7 @@ namespace RalteTec
 											{
 												if (mSellazaLogClass != null)
 												{
-													mSellazaLogClass.SellazaLog(3, " Moved object: " + movedCopiedEventType.Item.GetType().ToString());
+													mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, " Moved object: " + movedCopiedEventType.Item.GetType().ToString());
 												}
 											}
 										}
@@ -533,7 +533,7 @@ namespace RalteTec
 								{
 									if (mSellazaLogClass != null)
 									{
-										mSellazaLogClass.SellazaLog(1, "mNotifications_ItemsList[conduitIndex] is null");
+										mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "mNotifications_ItemsList[conduitIndex] is null");
 									}
 								}
 							}
@@ -559,7 +559,7 @@ namespace RalteTec
 			{
 				if (mSellazaLogClass != null)
 				{
-					mSellazaLogClass.SellazaLogError(1, "Notifications_Pullexception: ", ex, 0);
+					mSellazaLogClass.SellazaLogError(SellazaLogClass.LOG_ERROR, "Notifications_Pullexception: ", ex, 0);
 				}
 				result = -1;
 			}
@@ -606,7 +606,7 @@ namespace RalteTec
 			{
 				if (mSellazaLogClass != null)
 				{
-					mSellazaLogClass.SellazaLogError(1, "Notifications_End exception: ", ex, 0);
+					mSellazaLogClass.SellazaLogError(SellazaLogClass.LOG_ERROR, "Notifications_End exception: ", ex, 0);
 				}
 				result = -1;
 			}
@@ -620,15 +620,15 @@ namespace RalteTec
 			int result = 0;
 
 			// cleanup all conduits
-			Notifications_End(65, 0);
+			Notifications_End(65, kAddUpdate_NotificationType);
 			// Ends both subscription slots for each of the four conduit types.
-			Notifications_End(65, 1);
-			Notifications_End(68, 0);
-			Notifications_End(68, 1);
-			Notifications_End(84, 0);
-			Notifications_End(84, 1);
-			Notifications_End(77, 0);
-			Notifications_End(77, 1);
+			Notifications_End(65, kMoveDelete_NotificationType);
+			Notifications_End(68, kAddUpdate_NotificationType);
+			Notifications_End(68, kMoveDelete_NotificationType);
+			Notifications_End(84, kAddUpdate_NotificationType);
+			Notifications_End(84, kMoveDelete_NotificationType);
+			Notifications_End(77, kAddUpdate_NotificationType);
+			Notifications_End(77, kMoveDelete_NotificationType);
 
 			return result;
 		}
