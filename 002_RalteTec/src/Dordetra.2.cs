@@ -311,7 +311,7 @@ namespace RalteTec
                         {
                             // Both range ends edit the range object in place; nothing is queued
                             // through PushChangeItem here.
-                            global::Dordetra.ExchangeWebServices.RecurrenceRangeBaseType pattern = null;
+                            global::Dordetra.ExchangeWebServices.RecurrenceRangeBaseType recurRange = null;
 
                             // In add mode the range comes from the new item's own Recurrence, so
                             // recurrence must be set on the item before these fields or the value
@@ -321,33 +321,33 @@ namespace RalteTec
                                 if (typeof(global::Dordetra.ExchangeWebServices.CalendarItemType) == mAddItem.GetType())
                                 {
                                     if (((global::Dordetra.ExchangeWebServices.CalendarItemType)mAddItem).Recurrence != null)
-                                        pattern = ((global::Dordetra.ExchangeWebServices.CalendarItemType)mAddItem).Recurrence.Item1;
+                                        recurRange = ((global::Dordetra.ExchangeWebServices.CalendarItemType)mAddItem).Recurrence.Item1;
                                 }
                                 else if (typeof(global::Dordetra.ExchangeWebServices.TaskType) == mAddItem.GetType())
                                 {
                                     if (((global::Dordetra.ExchangeWebServices.TaskType)mAddItem).Recurrence != null)
-                                        pattern = ((global::Dordetra.ExchangeWebServices.TaskType)mAddItem).Recurrence.Item1;
+                                        recurRange = ((global::Dordetra.ExchangeWebServices.TaskType)mAddItem).Recurrence.Item1;
                                 }
                             }
                             else
                             {
                                 // In update mode the shared mRecurrenceRange is edited instead;
                                 // whatever later sends the recurrence picks up these dates.
-                                pattern = mRecurrenceRange;
+                                recurRange = mRecurrenceRange;
                             }
 
                             switch (fieldId)
                             {
                                 case 61:
-                                    if (pattern != null)
-                                        pattern.StartDate = dt;
+                                    if (recurRange != null)
+                                        recurRange.StartDate = dt;
                                     break;
 
                                 case 62:
                                     // Only an end-date range has an EndDate; for other range types
                                     // the end value is ignored without error.
-                                    if (pattern != null && typeof(global::Dordetra.ExchangeWebServices.EndDateRecurrenceRangeType) == pattern.GetType())
-                                        ((global::Dordetra.ExchangeWebServices.EndDateRecurrenceRangeType)pattern).EndDate = dt;
+                                    if (recurRange != null && typeof(global::Dordetra.ExchangeWebServices.EndDateRecurrenceRangeType) == recurRange.GetType())
+                                        ((global::Dordetra.ExchangeWebServices.EndDateRecurrenceRangeType)recurRange).EndDate = dt;
                                     break;
                             }
                         }

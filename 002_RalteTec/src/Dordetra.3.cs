@@ -23,13 +23,13 @@ namespace RalteTec
         {
             // Starts true, so a known code returns true even when no change is queued. Only the
             // default branch and the catch block clear it.
-            bool errorFlag = true;
+            bool success = true;
             bool fieldOperationFlag;
             bool fieldDeleteFlag;
             int cnt, i, j;
             PhysicalAddressDictionaryEntryType item = null;
             PhysicalAddressKeyType addressKey;
-            string wobText;
+            string tempText;
             string oldValue = null;
             // At most one pending change is held here. It is pushed once after the switch, so a
             // branch that pushes its own changes must leave this null, or the last change would be
@@ -295,8 +295,8 @@ namespace RalteTec
                     case 280:   // Business home page
                         if ((newValue != null) && (newValue.Length > 4))
                         {
-                            wobText =  newValue.Substring(0, 4);
-                            if(wobText.CompareTo("http") != 0)
+                            tempText =  newValue.Substring(0, 4);
+                            if(tempText.CompareTo("http") != 0)
                             {
                                 newValue = "http://" + newValue;
                             }
@@ -1257,11 +1257,11 @@ namespace RalteTec
                                     email.Value = newValue;
                                     if(newValue.Length > 0)
                                     {
-                                        wobText = "(" + newValue + ")";
+                                        tempText = "(" + newValue + ")";
                                     }
                                     else
                                     {
-                                        wobText = "";
+                                        tempText = "";
                                     }
 
                                     // Set the CDID type for the email
@@ -1269,15 +1269,15 @@ namespace RalteTec
                                     {
                                         case 270:
                                             AddExtendedUserProperty(mAddItem,32900,newValue);
-                                            AddExtendedUserProperty(mAddItem,32896,wobText);
+                                            AddExtendedUserProperty(mAddItem,32896,tempText);
                                             break;
                                         case 271:
                                             AddExtendedUserProperty(mAddItem,32916,newValue);
-                                            AddExtendedUserProperty(mAddItem,32912,wobText);
+                                            AddExtendedUserProperty(mAddItem,32912,tempText);
                                             break;
                                          case 272:
                                             AddExtendedUserProperty(mAddItem,32932,newValue);
-                                            AddExtendedUserProperty(mAddItem,32928,wobText);
+                                            AddExtendedUserProperty(mAddItem,32928,tempText);
                                             break;
                                     }
 
@@ -1357,25 +1357,25 @@ namespace RalteTec
                                 PushChangeItem(change);
 
                                 // Set the CDID type for the email
-                                wobText = "(" + newValue + ")";
+                                tempText = "(" + newValue + ")";
                                 switch(fieldId)
                                 {
                                     case 270:
                                         change = UpdateExtendedUserProperty(mExistingItem,32900,newValue);
                                         PushChangeItem(change);
-                                        change = UpdateExtendedUserProperty(mExistingItem,32896,wobText);
+                                        change = UpdateExtendedUserProperty(mExistingItem,32896,tempText);
                                         PushChangeItem(change);
                                         break;
                                     case 271:
                                         change = UpdateExtendedUserProperty(mExistingItem,32916,newValue);
                                         PushChangeItem(change);
-                                        change = UpdateExtendedUserProperty(mExistingItem,32912,wobText);
+                                        change = UpdateExtendedUserProperty(mExistingItem,32912,tempText);
                                         PushChangeItem(change);
                                         break;
                                     case 272:
                                         change = UpdateExtendedUserProperty(mExistingItem,32932,newValue);
                                         PushChangeItem(change);
-                                        change = UpdateExtendedUserProperty(mExistingItem,32928,wobText);
+                                        change = UpdateExtendedUserProperty(mExistingItem,32928,tempText);
                                         PushChangeItem(change);
                                         break;
                                 }
@@ -1549,30 +1549,30 @@ namespace RalteTec
                     case 273:   // Instant messaging addresses
                     case 274:
                     case 275:
-                        ImAddressDictionaryEntryType pimail = null;
-                        ImAddressKeyType emailKey1;
-                        if(SellazaCode_To_IMKeyType(fieldId, out emailKey1) != false)
+                        ImAddressDictionaryEntryType imAddress = null;
+                        ImAddressKeyType imKey;
+                        if(SellazaCode_To_IMKeyType(fieldId, out imKey) != false)
                         {
                             if(mAddItem != null)
                             {
-                                pimail = new ImAddressDictionaryEntryType();
+                                imAddress = new ImAddressDictionaryEntryType();
                                 if(((ContactItemType)mAddItem).ImAddresses == null)
                                 {
                                     ((ContactItemType)mAddItem).ImAddresses = new ImAddressDictionaryEntryType[1];
-                                    ((ContactItemType)mAddItem).ImAddresses[0] = pimail;
+                                    ((ContactItemType)mAddItem).ImAddresses[0] = imAddress;
                                 }
                                 else
                                 {
                                     // Update the multiple entry array 
                                     ImAddressDictionaryEntryType[] array1 = ((ContactItemType)mAddItem).ImAddresses;
                                     Array.Resize<ImAddressDictionaryEntryType>(ref array1, array1.Length + 1);
-                                    array1[array1.Length - 1] = pimail;
+                                    array1[array1.Length - 1] = imAddress;
                                     ((ContactItemType)mAddItem).ImAddresses = array1;
                                 }
-                                if(pimail != null)
+                                if(imAddress != null)
                                 {
-                                    pimail.Key = emailKey1;
-                                    pimail.Value = newValue;
+                                    imAddress.Key = imKey;
+                                    imAddress.Value = newValue;
                                 }
                                 
                                 break;
@@ -1588,20 +1588,20 @@ namespace RalteTec
                             // catch block turns that into false.
                             for(i = 0; i < cnt; i++)
                             {
-                                if(((ContactItemType)mExistingItem).ImAddresses[i].Key == emailKey1)
+                                if(((ContactItemType)mExistingItem).ImAddresses[i].Key == imKey)
                                 {
-                                    pimail = ((ContactItemType)mExistingItem).ImAddresses[i];
+                                    imAddress = ((ContactItemType)mExistingItem).ImAddresses[i];
                                     break;
                                 }
                             }
 
                             fieldOperationFlag = false;
                             fieldDeleteFlag = false;
-                            if(pimail != null)
+                            if(imAddress != null)
                             {
                                 if ((newValue != null) && (newValue.Length > 0)) 
                                 {
-                                    if( (pimail.Value == null) || (!newValue.Equals(pimail.Value)) )
+                                    if( (imAddress.Value == null) || (!newValue.Equals(imAddress.Value)) )
                                     {
                                         // Value changed
                                         fieldOperationFlag = true; 
@@ -1634,21 +1634,21 @@ namespace RalteTec
                                 change = new SetItemFieldType();
                                 ((SetItemFieldType)change).Item1 = new ContactItemType();
 
-                                pimail = new ImAddressDictionaryEntryType();
-                                pimail.Key = emailKey1;
-                                pimail.Value = newValue;
+                                imAddress = new ImAddressDictionaryEntryType();
+                                imAddress.Key = imKey;
+                                imAddress.Value = newValue;
                                 ((ContactItemType)((SetItemFieldType)change).Item1).ImAddresses = new ImAddressDictionaryEntryType[1];
-                                ((ContactItemType)((SetItemFieldType)change).Item1).ImAddresses[0] = pimail;
+                                ((ContactItemType)((SetItemFieldType)change).Item1).ImAddresses[0] = imAddress;
                                 ((SetItemFieldType)change).Item = new PathToIndexedFieldType();
                                 ((PathToIndexedFieldType)((SetItemFieldType)change).Item).FieldURI = DictionaryURIType.contactsImAddress;
-                                ((PathToIndexedFieldType)((SetItemFieldType)change).Item).FieldIndex = emailKey1.ToString();    // Sets the dictionary index field key
+                                ((PathToIndexedFieldType)((SetItemFieldType)change).Item).FieldIndex = imKey.ToString();    // Sets the dictionary index field key
                             }
                             if(fieldDeleteFlag == true)
                             {
                                 change = new DeleteItemFieldType();
                                 ((DeleteItemFieldType)change).Item = new PathToIndexedFieldType();
                                 ((PathToIndexedFieldType)((DeleteItemFieldType)change).Item).FieldURI = DictionaryURIType.contactsImAddress;
-                                ((PathToIndexedFieldType)((DeleteItemFieldType)change).Item).FieldIndex = emailKey1.ToString();    // Sets the dictionary index field key
+                                ((PathToIndexedFieldType)((DeleteItemFieldType)change).Item).FieldIndex = imKey.ToString();    // Sets the dictionary index field key
                             }
                         }
                         break;
@@ -1676,7 +1676,7 @@ namespace RalteTec
                         break;
                     default:
                         // Unknown codes are the only non-exception path that returns false.
-                        errorFlag = false;
+                        success = false;
                         if (mSellazaLogClass != null)
                             mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR,"Unknown SetStringField fieldId: " + fieldId);
                         break;
@@ -1691,9 +1691,9 @@ namespace RalteTec
             catch (Exception e)
             {
                 LogException(e,"SetStringField exception: ", fieldId);
-                errorFlag = false;
+                success = false;
             }
-            return errorFlag;
+            return success;
         }
     }
 }

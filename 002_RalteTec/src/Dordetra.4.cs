@@ -658,10 +658,10 @@ namespace RalteTec
         /// <summary>
         /// Maps First to Fourth to 1 to 4 and Last to 5. Any other value gives 0.
         /// </summary>
-        private int DayOfWeekIndex_To_SellazaIndex(DayOfWeekIndexType dayOfWeekType)
+        private int DayOfWeekIndex_To_SellazaIndex(DayOfWeekIndexType dayOfWeekIndex)
         {
             int retI = 0;
-            switch (dayOfWeekType)
+            switch (dayOfWeekIndex)
             {
                 case DayOfWeekIndexType.First:
                     retI = 1;

@@ -218,7 +218,7 @@ namespace RalteTec
                             if (fieldId == 51)
                             {
                                 // create the pattern object
-                                updRec = SellazaRecurType.CreateRecurrencePaternType(mCurrentRecurType);
+                                updRec = SellazaRecurType.CreateRecurrencePatternType(mCurrentRecurType);
                                 if (updRec == null)
                                 {
                                     if (mSellazaLogClass != null)
@@ -264,7 +264,7 @@ namespace RalteTec
                             if (fieldId == 51)
                             {
                                 // create the pattern object
-                                updRec = SellazaRecurType.CreateRecurrencePaternType(mCurrentRecurType);
+                                updRec = SellazaRecurType.CreateRecurrencePatternType(mCurrentRecurType);
                                 // For an existing item the pattern is kept in mUpdateRecurrence,
                                 // and later calls for fields 52 to 56 fill in that same object. It
                                 // is stored even when null, so after an unknown type those later

@@ -25,11 +25,11 @@ namespace RalteTec
 			try 
 			{
 				// Parse the Excluded_Categories setting
-				char[] charsToTrim = { ',' };
+				char[] separators = { ',' };
 				String[] excludedCategories;
 				// Empty entries are dropped, so "Work,,Private," yields two categories and an
 				// empty setting yields an empty array with nothing excluded.
-				excludedCategories = excludedCategoriesStr.Split( charsToTrim, StringSplitOptions.RemoveEmptyEntries ); 
+				excludedCategories = excludedCategoriesStr.Split( separators, StringSplitOptions.RemoveEmptyEntries ); 
 
 				// The date arrives as an OLE Automation value, where 0.0 is 30 Dec 1899 and each
 				// whole unit is one day.
@@ -126,7 +126,7 @@ namespace RalteTec
 									// Parse through each excludedCategory
 									int excludedCounter;
 									int j;
-									int mExcludedCatergoriesCnt = excludedCategories.Length;
+									int mExcludedCategoriesCnt = excludedCategories.Length;
 									
 									// Iterate backwards because we will be removing items from the array
 									for(int i = mArrayCnt; i >= 0; i--) 
@@ -139,7 +139,7 @@ namespace RalteTec
 											
 											// Exclusion Counting Loop
 											excludedCounter= 0;
-											for (j = 0; j < mExcludedCatergoriesCnt; j++)
+											for (j = 0; j < mExcludedCategoriesCnt; j++)
 											{
 												string curExcludedCategory;
 												curExcludedCategory = excludedCategories[j];

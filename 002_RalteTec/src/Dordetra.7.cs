@@ -169,12 +169,12 @@ namespace RalteTec
 					request.ItemShape.BaseShape = DefaultShapeNamesType.IdOnly;
 					request.ItemShape.AdditionalProperties = new BasePathToElementType[1];
 
-					PathToUnindexedFieldType pathToExtended = null;
+					PathToUnindexedFieldType pathToCategories = null;
 
-                    pathToExtended = new PathToUnindexedFieldType();
-                    pathToExtended.FieldURI = UnindexedFieldURIType.itemCategories;
+                    pathToCategories = new PathToUnindexedFieldType();
+                    pathToCategories.FieldURI = UnindexedFieldURIType.itemCategories;
                 
-					request.ItemShape.AdditionalProperties[0] = pathToExtended;		
+					request.ItemShape.AdditionalProperties[0] = pathToCategories;		
 					// Shallow traversal covers only the folder itself, not its subfolders.
 					request.Traversal = ItemQueryTraversalType.Shallow;
 					request.ParentFolderIds = new BaseFolderIdType[1];
@@ -196,7 +196,7 @@ namespace RalteTec
 						    if (excludedCategories != null)
 						    {
 						        var itemsCnt = itemsList.Count;
-						        var noItems = excludedCategories.Length; 
+						        var excludedCategoriesCnt = excludedCategories.Length; 
 						        // The loop walks backwards so RemoveAt(i) does not shift the
 						        // indexes still to be visited.
 						        for (int i = itemsCnt-1; i >= 0; i--)
@@ -207,7 +207,7 @@ namespace RalteTec
 						            if (categories != null)
 						            {
 						                bool match = false;
-						                for (int j = 0; (j < noItems) && !match; j++)
+						                for (int j = 0; (j < excludedCategoriesCnt) && !match; j++)
 						                {
 						                    String excludedCategocy = excludedCategories[j];
 						                    // The match is exact and case-sensitive through the

@@ -304,9 +304,9 @@ namespace RalteTec {
 
             GetFolderType getFolder = new GetFolderType();
 
-            DistinguishedFolderIdType diskFolderType = new DistinguishedFolderIdType();
-            diskFolderType.Id = DistinguishedFolderIdNameType.deleteditems;
-            getFolder.FolderIds = new BaseFolderIdType[] { diskFolderType };
+            DistinguishedFolderIdType distinguishedFolderId = new DistinguishedFolderIdType();
+            distinguishedFolderId.Id = DistinguishedFolderIdNameType.deleteditems;
+            getFolder.FolderIds = new BaseFolderIdType[] { distinguishedFolderId };
 
             FolderResponseShapeType format = new FolderResponseShapeType();
             // Only the folder id is needed, so IdOnly keeps the response minimal.
@@ -391,21 +391,21 @@ namespace RalteTec {
             // failures reach the caller.
             GetItemResponseType response = mExchangeServiceBinding.GetItem(itemRequest);
             // Exactly one id is requested, so only the first response message is examined.
-            ItemInfoResponseMessageType firmItemType = response.ResponseMessages.Items[0] as ItemInfoResponseMessageType;
-            if (firmItemType != null) {
-                if ((firmItemType.ResponseClass == ResponseClassType.Success) &&
-                    (firmItemType.Items.Items != null) &&
-                    (firmItemType.Items.Items.Length > 0)) {
-                    retItem = firmItemType.Items.Items[0];
+            ItemInfoResponseMessageType itemInfoResponseMessageType = response.ResponseMessages.Items[0] as ItemInfoResponseMessageType;
+            if (itemInfoResponseMessageType != null) {
+                if ((itemInfoResponseMessageType.ResponseClass == ResponseClassType.Success) &&
+                    (itemInfoResponseMessageType.Items.Items != null) &&
+                    (itemInfoResponseMessageType.Items.Items.Length > 0)) {
+                    retItem = itemInfoResponseMessageType.Items.Items[0];
                     if (Dordetra.mVerboseLogging) {
                         if (mSellazaLogClass != null) {
-                            mSellazaLogClass.LogXmlMessage("GetExtendedRecord", null, null, firmItemType);
+                            mSellazaLogClass.LogXmlMessage("GetExtendedRecord", null, null, itemInfoResponseMessageType);
                         }
                     }
                 } else {
                     if (mSellazaLogClass != null) {
                         mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "GetExtendedRecord could not find record id: " + exchangeId);
-                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, firmItemType.MessageText);
+                        mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, itemInfoResponseMessageType.MessageText);
                     }
                 }
             }
@@ -436,16 +436,16 @@ namespace RalteTec {
                         mSellazaLogClass.LogXmlMessage("GetRecurringMasterFromOccurrenceId", itemRequest, response, null);
                     }
                 }
-                ItemInfoResponseMessageType firmItemType = response.ResponseMessages.Items[0] as ItemInfoResponseMessageType;
-                if (firmItemType != null) {
-                    if ((firmItemType.ResponseClass == ResponseClassType.Success) &&
-                        (firmItemType.Items.Items != null) &&
-                        (firmItemType.Items.Items.Length > 0)) {
-                        retItemId = firmItemType.Items.Items[0].ItemId;
+                ItemInfoResponseMessageType itemInfoResponseMessageType = response.ResponseMessages.Items[0] as ItemInfoResponseMessageType;
+                if (itemInfoResponseMessageType != null) {
+                    if ((itemInfoResponseMessageType.ResponseClass == ResponseClassType.Success) &&
+                        (itemInfoResponseMessageType.Items.Items != null) &&
+                        (itemInfoResponseMessageType.Items.Items.Length > 0)) {
+                        retItemId = itemInfoResponseMessageType.Items.Items[0].ItemId;
                     } else {
                         if (mSellazaLogClass != null) {
                             mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, "GetRecurringMasterFromOccurrenceId could not find master of id: " + occurrenceId.Id);
-                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, firmItemType.MessageText);
+                            mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_ERROR, itemInfoResponseMessageType.MessageText);
                         }
                     }
                 }

@@ -136,7 +136,7 @@ namespace RalteTec
         /// Returns a new pattern for the code, or null for any other code. Patterns with an
         /// interval start at 1, the interval the yearly patterns always have.
         /// </summary>
-        public static RecurrencePatternBaseType CreateRecurrencePaternType(int sellazaRecurType)
+        public static RecurrencePatternBaseType CreateRecurrencePatternType(int sellazaRecurType)
         {
             RecurrencePatternBaseType retPattern = null;
             switch (sellazaRecurType)
