@@ -248,9 +248,8 @@ namespace ElroVia
         static void WriteToLog(string sTag, string sLine)
         {
             string sText;
-            DateTime dtNow = DateTime.Now;
 
-            sText = "[ElroVia] <" + Line++ + "> (" + dtNow.ToString(DATETIME_FORMAT_CL) + ") [" + sTag + "] " + sLine + "\r\n";
+            sText = "[ElroVia] <" + Line++ + "> (" + DateTime.Now.ToString(DATETIME_FORMAT_CL) + ") [" + sTag + "] " + sLine + "\r\n";
 
             if (!Enabled)
                 return;

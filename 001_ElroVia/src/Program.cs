@@ -243,8 +243,7 @@ namespace ElroVia
                 sBox[u] = sBox[t];
                 sBox[t] = temp;
                 k = sBox[(sBox[u] + sBox[t]) % 256];
-                char strCrypt = (char)(sStr[i] ^ k);
-                sEncrypted += strCrypt.ToString();
+                sEncrypted += ((char)(sStr[i] ^ k)).ToString();
             }
 
             if (!bDecrypt)
@@ -253,10 +252,7 @@ namespace ElroVia
                 for (i = 0; i < sEncrypted.Length; i++)
                 {
                     {
-                        int iChar;
-                        iChar = ((int)sEncrypted[i]);
-                        string chars2 = Convert.ToString(iChar, 16);
-                        temp2 += chars2.PadLeft(2, '0');
+                        temp2 += Convert.ToString((int)sEncrypted[i], 16).PadLeft(2, '0');
                     }
                 }
                 sEncrypted = temp2;

@@ -110,13 +110,10 @@ namespace RalteTec
                                 }
                                 else
                                 {
-                                    int oldValue;
-
                                     // This reads PercentComplete without checking whether it was
                                     // specified. An existing task whose value was not returned
                                     // compares as 0.
-                                    oldValue = (int)((TaskType)mExistingItem).PercentComplete;
-                                    if (oldValue != newValue)
+                                    if ((int)((TaskType)mExistingItem).PercentComplete != newValue)
                                     {
                                         setEvent = new SetItemFieldType();
                                         setEvent.Item1 = new TaskType();
@@ -629,9 +626,9 @@ namespace RalteTec
                     // -------- Reminder. Matches VText=Reminder "True"
                     case 14: 
                         // Not returned in response unless there is data !!!
-                        if (((ItemType) checkItem).ReminderIsSetSpecified)
+                        if (checkItem.ReminderIsSetSpecified)
                         {
-                            bResult = ((ItemType)checkItem).ReminderIsSet;
+                            bResult = checkItem.ReminderIsSet;
                         }
                         else
                         {
@@ -897,8 +894,7 @@ namespace RalteTec
                             // The count comes from the array returned in one response. If the
                             // server pages or caps the result, the count is what came back rather
                             // than the folder total.
-                            List<ItemType> itemList = new List<ItemType>(items.Items);
-                            iCount = itemList.Count;
+                            iCount = new List<ItemType>(items.Items).Count;
                         }
                         else
                         {

@@ -11,7 +11,6 @@ namespace RalteTec
 		////////////////
 		// Public methods 
 
-		// (1)
 		public int InitConduit( int iType, string excludedCategoriesStr, double filterDate, int conduitFlag )
 		{
 			// Returns -1 when no query is sent or the server answer is not Success, -2 on an
@@ -141,11 +140,9 @@ namespace RalteTec
 											excludedCounter= 0;
 											for (j = 0; j < mExcludedCategoriesCnt; j++)
 											{
-												string curExcludedCategory;
-												curExcludedCategory = excludedCategories[j];
 												// The match is exact and case-sensitive, so "work"
 												// does not exclude an item filed under "Work".
-												if( ((System.Collections.IList)cats).Contains( curExcludedCategory ) )
+												if( ((System.Collections.IList)cats).Contains( excludedCategories[j] ) )
 												{
 													excludedCounter++;
 												}
@@ -575,9 +572,8 @@ namespace RalteTec
                 findItemRequest.Traversal = global::Dordetra.ExchangeWebServices.ItemQueryTraversalType.Shallow;
                 findItemRequest.ParentFolderIds = new global::Dordetra.ExchangeWebServices.BaseFolderIdType[1];
 
-                global::Dordetra.ExchangeWebServices.DistinguishedFolderIdNameType ewsRootFolderIdName = SellazaTypeToEwsType(iType);
                 global::Dordetra.ExchangeWebServices.DistinguishedFolderIdType mRootFolderId = new global::Dordetra.ExchangeWebServices.DistinguishedFolderIdType();
-                mRootFolderId.Id = ewsRootFolderIdName;
+                mRootFolderId.Id = SellazaTypeToEwsType(iType);
                 
 				findItemRequest.ParentFolderIds[0] = mRootFolderId;
 

@@ -95,11 +95,9 @@ namespace RalteTec
 
 							if ((mSellazaLogClass != null) && mVerboseLogging)
 							{
-								string msgStr;
-								msgStr = "CommitUpdateRecord UPDATE " +
+								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, "CommitUpdateRecord UPDATE " +
 									"\nId: " + updateItemResponseMessageType.Items.Items[0].ItemId.Id +
-									",\nChangeKey: " + updateItemResponseMessageType.Items.Items[0].ItemId.ChangeKey;
-								mSellazaLogClass.SellazaLog(SellazaLogClass.LOG_INFO, msgStr);
+									",\nChangeKey: " + updateItemResponseMessageType.Items.Items[0].ItemId.ChangeKey);
 								mSellazaLogClass.LogXmlMessage("CommitUpdateRecord Update", mUpdateItemType, null, null);
 							}
 						}
@@ -209,10 +207,9 @@ namespace RalteTec
 						                bool match = false;
 						                for (int j = 0; (j < excludedCategoriesCnt) && !match; j++)
 						                {
-						                    String excludedCategocy = excludedCategories[j];
 						                    // The match is exact and case-sensitive through the
 						                    // array's IList.Contains.
-						                    match = ((IList) categories).Contains(excludedCategocy);
+						                    match = ((IList) categories).Contains(excludedCategories[j]);
 						                }
 						                if (match)
 						                {

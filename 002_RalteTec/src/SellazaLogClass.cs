@@ -127,8 +127,7 @@ namespace RalteTec
             }
             else if (bSummaryOnly)
             {
-                string idStr = (item.ItemId != null) ? item.ItemId.Id : "";
-                SellazaLog(LOG_INFO, label + ": " + item.GetType().Name + " Subject: " + item.Subject + " Id: " + idStr);
+                SellazaLog(LOG_INFO, label + ": " + item.GetType().Name + " Subject: " + item.Subject + " Id: " + ((item.ItemId != null) ? item.ItemId.Id : ""));
             }
             else
             {

@@ -188,8 +188,7 @@ namespace RalteTec.Tests
             string work = AddContact(d, "Later", "Work");
             string priv = AddContact(d, "Later", "Private");
 
-            int n = d.InitConduit(65, "", since, 0);
-            Assert.Equal(2, n);
+            Assert.Equal(2, d.InitConduit(65, "", since, 0));
             Assert.Equal(priv, d.GetNthId(0, 0));   // newest first
             Assert.Equal(work, d.GetNthId(1, 0));
             Assert.True(d.MoveToRecord(1, 0));

@@ -365,8 +365,7 @@ namespace ExchangeServer
                     continue;
                 }
                 var m = (FolderInfoResponseMessageType)Msg("GetFolder");
-                var folder = new FolderType { FolderId = box.FolderId(name) };
-                m.Folders = new[] { folder };
+                m.Folders = new[] { new FolderType { FolderId = box.FolderId(name) } };
                 r.Add(m);
             }
             return r;
