@@ -134,8 +134,6 @@ namespace RalteTec
 										// Items with no categories are never excluded.
 										if(cats != null)
 										{
-											int mCatsCnt = cats.Length;
-											
 											// Exclusion Counting Loop
 											excludedCounter= 0;
 											for (j = 0; j < mExcludedCategoriesCnt; j++)
