@@ -894,7 +894,7 @@ namespace RalteTec
                             // The count comes from the array returned in one response. If the
                             // server pages or caps the result, the count is what came back rather
                             // than the folder total.
-                            iCount = new List<ItemType>(items.Items).Count;
+                            iCount = items.Items.Length;
                         }
                         else
                         {
